@@ -457,7 +457,7 @@ namespace LORRATEC
 
     public void SaveCampaign(string FileName)
     {
-      XmlTextWriter xmlTextWriter = HTMLExport.StartDocument(FileName, "xml");
+      XmlWriter xmlTextWriter = HTMLExport.StartDocument(FileName, "xml");
 
       if (HTMLExport.WriteXML(xmlTextWriter, this))
       {

@@ -817,5 +817,71 @@ namespace LORRATEC
             }
         }
 
+        /// <summary>
+        /// Passt den Zoom so an, dass die ganze Karte in pMapPictureBox passt.
+        /// </summary>
+        private void ZoomAnpassen()
+        {
+            float zoom = actualGame.Settings.Zoom;
+            actualGame.Settings.Zoom = 1f;
+            Point groesse = actualGame.Settings.GetPlanBitmapSize();
+            actualGame.Settings.Zoom = zoom;
+            // 8 Pixel für den Rahmen der PictureBox
+            float faktor = Math.Min((pMapPictureBox.ClientSize.Width - 8f) / groesse.X, (pMapPictureBox.ClientSize.Height - 8f) / groesse.Y);
+            int wert = Math.Max(tbarZoom.Minimum, Math.Min(tbarZoom.Maximum, (int)(faktor * 100)));
+            if (tbarZoom.Value != wert)
+                tbarZoom.Value = wert;
+            else
+                TBarZoom_ValueChanged(this, EventArgs.Empty);
+        }
+
+        private void Form1_Resize(object sender, EventArgs e)
+        {
+            if (actualGame != null && cbAutoZoom.Checked)
+                ZoomAnpassen();
+        }
+
+        /// <summary>
+        /// Der gewählte Ordner wird Suchordner, dann wird neu gesucht.
+        /// </summary>
+        private void SitvRootPath_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            DirectoryInfo wurzel = e.Node.Tag as DirectoryInfo;
+            LORRATECStats.SuchSubPfad = wurzel != null ? wurzel.FullName : e.Node.Tag.ToString();
+            BStartSearch_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Öffnet die Datei eines Eintrags der zuletzt verwendeten Dateien.
+        /// </summary>
+        private void VMIRecentlyUsed_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.FileName = ((ToolStripMenuItem)sender).Text;
+            OpenAdventureFile();
+        }
+
+        #region Symbole
+        #endregion
+
+        #region Texte und Beschreibungen
+        #endregion
+
+        #region Räume
+        #endregion
+
+        #region Spielfeld und Zoom
+        #endregion
+
+        #region Raumgruppen
+        #endregion
+
+        #region Dateien und Export
+        #endregion
+
+        #region Drucken
+        #endregion
+
+        #region Kampagne
+        #endregion
     }
 }

@@ -523,7 +523,7 @@ namespace LORRATEC
                 nudBottomMargin.Value = FieldAttributes.Margin.Bottom;
                 // The margins and pixels-per-field are read after LoadFromXmlFile, because they
                 // reflect the loaded map. ZoomAnpassen runs last so it sees the final sizes.
-                nudPixelsPerField.Value = actualGame.Map.GetBackgroundPpf();
+                nudPixelsPerField.Value = (decimal)actualGame.Map.GetBackgroundPpf();
                 ZoomAnpassen();
             }
         }

@@ -303,17 +303,6 @@ namespace LORRATEC
       tbmiBorderOffset.Name = "tbmiBorderOffset";
       tbmiBorderOffset.trackBar.ValueChanged+= new EventHandler(tbmiBorderOffsetValueChanged);
       tsmiBorderOffset.DropDownItems.Add(tbmiBorderOffset);
-      tsmiMirrorHorizontal.Click += new EventHandler(MirrorHorizontal_Click);
-      tsmiMirrorHorizontal.Name = "tsmiMirrorHorizontal";
-
-      tsmiMirrorVertical.Click += new EventHandler(MirrorVertical_Click);
-      tsmiMirrorVertical.Name = "tsmiMirrorVertical";
-
-      tsmiMirror.DropDownItems.Add(tsmiMirrorHorizontal);
-      tsmiMirror.DropDownItems.Add(tsmiMirrorVertical);
-      tsmiMirror.Name = "tsmiMirror";
-      Items.Add(tsmiMirror);
-      Items.Add(ts3);
 
 
       // KeineGruppe-Submenu

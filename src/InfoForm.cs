@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace LORRATEC
+{
+    public partial class InfoForm : Form
+    {
+        public InfoForm()
+        {
+            InitializeComponent();
+        }
+    }
+}

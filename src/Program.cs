@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace LORRATEC
+{
+    static class Program
+    {
+        /// <summary>
+        /// Der Haupteinstiegspunkt für die Anwendung.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // MainForms Konstruktor liest den Programmpfad (Suchpfad der Symbole).
+            LORRATECStats.Programmpfad = Path.GetDirectoryName(Application.ExecutablePath);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
