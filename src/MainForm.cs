@@ -580,6 +580,7 @@ namespace LORRATEC
 			LORRATECStats.language_code = Language.languages[menuItemText];
 			
 	        SetLanguage();
+	        Properties.Settings.Default.Save();
 		}
 		
 		#endregion

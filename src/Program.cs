@@ -14,6 +14,8 @@ namespace LORRATEC
         {
             // MainForms Konstruktor liest den Programmpfad (Suchpfad der Symbole).
             LORRATECStats.Programmpfad = Path.GetDirectoryName(Application.ExecutablePath);
+            // Die gespeicherte Sprache gilt schon für SetLanguage im Konstruktor von MainForm.
+            LORRATECStats.language_code = Properties.Settings.Default.Language;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm());
