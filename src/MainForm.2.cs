@@ -864,6 +864,53 @@ namespace LORRATEC
         #endregion
 
         #region Texte und Beschreibungen
+
+        private void TbTitel_TextChanged(object sender, EventArgs e)
+        {
+            // Nur eine echte Änderung zählt: ClearOldSettings leert die Felder, nachdem die
+            // Beschreibungen schon geleert und das Abenteuer als gesichert markiert ist.
+            if (actualGame.Descriptions.Title != tbTitel.Text)
+            {
+                actualGame.Descriptions.Title = tbTitel.Text;
+                BeschreibungGeaendert();
+            }
+        }
+
+        private void TbDesc_TextChanged(object sender, EventArgs e)
+        {
+            if (actualGame.Descriptions.Introduction != tbDesc.Text)
+            {
+                actualGame.Descriptions.Introduction = tbDesc.Text;
+                BeschreibungGeaendert();
+            }
+        }
+
+        private void TbAddRem_TextChanged(object sender, EventArgs e)
+        {
+            if (actualGame.Descriptions.AdditionalRemarks != tbAddRem.Text)
+            {
+                actualGame.Descriptions.AdditionalRemarks = tbAddRem.Text;
+                BeschreibungGeaendert();
+            }
+        }
+
+        private void TbRoaming_TextChanged(object sender, EventArgs e)
+        {
+            if (actualGame.Descriptions.WanderingMonster != tbRoaming.Text)
+            {
+                actualGame.Descriptions.WanderingMonster = tbRoaming.Text;
+                BeschreibungGeaendert();
+            }
+        }
+
+        /// <summary>
+        /// Markiert das Abenteuer als ungesichert, außer während OpenAdventureFile die Felder füllt.
+        /// </summary>
+        private void BeschreibungGeaendert()
+        {
+            if (!LORRATECStats.SettingTexts)
+                UnsetGesichert(LORRATECStats.fileName);
+        }
         #endregion
 
         #region Räume

@@ -1989,6 +1989,7 @@ namespace LORRATEC
             this.tbAddRem.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbAddRem.Size = new System.Drawing.Size(288, 256);
             this.tbAddRem.TabIndex = 0;
+            this.tbAddRem.TextChanged += new System.EventHandler(this.TbAddRem_TextChanged);
             // 
             // panel20
             // 
@@ -2027,6 +2028,7 @@ namespace LORRATEC
             this.tbRoaming.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbRoaming.Size = new System.Drawing.Size(288, 141);
             this.tbRoaming.TabIndex = 0;
+            this.tbRoaming.TextChanged += new System.EventHandler(this.TbRoaming_TextChanged);
             // 
             // panel18
             // 
@@ -2065,6 +2067,7 @@ namespace LORRATEC
             this.tbDesc.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbDesc.Size = new System.Drawing.Size(288, 281);
             this.tbDesc.TabIndex = 0;
+            this.tbDesc.TextChanged += new System.EventHandler(this.TbDesc_TextChanged);
             // 
             // panel16
             // 
@@ -2101,6 +2104,7 @@ namespace LORRATEC
             this.tbTitel.Name = "tbTitel";
             this.tbTitel.Size = new System.Drawing.Size(288, 20);
             this.tbTitel.TabIndex = 0;
+            this.tbTitel.TextChanged += new System.EventHandler(this.TbTitel_TextChanged);
             // 
             // panel6
             // 
