@@ -870,9 +870,248 @@ namespace LORRATEC
         #endregion
 
         #region Spielfeld und Zoom
+        /// <summary>
+        /// Ändert die Kartengröße, die Farben der Felder bleiben erhalten.
+        /// </summary>
+        private void NudSpielfeldGroesse_ValueChanged(object sender, EventArgs e)
+        {
+            // Beim Füllen der Felder aus einer Karte nichts ändern
+            if (actualizing) return;
+            actualGame.Map.ChangeMapSize((int)nudSpielfeldBreite.Value, (int)nudSpielfeldHoehe.Value, true);
+            UnsetGesichert(LORRATECStats.fileName);
+        }
+
+        private void BRLlinks_Click(object sender, EventArgs e)
+        {
+            LayoutVerschieben(0);
+        }
+
+        private void BRLhoch_Click(object sender, EventArgs e)
+        {
+            LayoutVerschieben(1);
+        }
+
+        private void BRLrechts_Click(object sender, EventArgs e)
+        {
+            LayoutVerschieben(2);
+        }
+
+        private void BRLrunter_Click(object sender, EventArgs e)
+        {
+            LayoutVerschieben(3);
+        }
+
+        /// <summary>
+        /// Verschiebt alle Räume und Objekte um ein Feld (0 links, 1 hoch, 2 rechts, 3 runter).
+        /// </summary>
+        private void LayoutVerschieben(int richtung)
+        {
+            actualGame.Map.MoveAllRooms(richtung);
+            actualGame.Map.MoveAllSymbols(richtung);
+            UnsetGesichert(LORRATECStats.fileName);
+        }
+
+        // Jeder Rand setzt nur seine Seite, da die Felder nacheinander aus der Karte gefüllt werden.
+        private void NudLeftMargin_ValueChanged(object sender, EventArgs e)
+        {
+            FieldAttributes.Margin.Left = (int)nudLeftMargin.Value;
+            mapPictureBox.Refresh();
+        }
+
+        private void NudRightMargin_ValueChanged(object sender, EventArgs e)
+        {
+            FieldAttributes.Margin.Right = (int)nudRightMargin.Value;
+            mapPictureBox.Refresh();
+        }
+
+        private void NudTopMargin_ValueChanged(object sender, EventArgs e)
+        {
+            FieldAttributes.Margin.Top = (int)nudTopMargin.Value;
+            mapPictureBox.Refresh();
+        }
+
+        private void NudBottomMargin_ValueChanged(object sender, EventArgs e)
+        {
+            FieldAttributes.Margin.Bottom = (int)nudBottomMargin.Value;
+            mapPictureBox.Refresh();
+        }
+
+        /// <summary>
+        /// Wählt ein Bild als eigenes Spielbrett unter dem Raster.
+        /// </summary>
+        private void BBrowseOwnBoards_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = Language.messages_N_items["ImageFileType"] + "|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                actualGame.Map.SetBackground(openFileDialog1.FileName);
+                actualGame.Map.CalibrateBackground((float)nudPixelsPerField.Value);
+                tbOwnBoardFileName.Text = openFileDialog1.FileName;
+                mapPictureBox.Refresh();
+                UnsetGesichert(LORRATECStats.fileName);
+            }
+        }
+
+        private void NudPixelsPerField_ValueChanged(object sender, EventArgs e)
+        {
+            actualGame.Map.CalibrateBackground((float)nudPixelsPerField.Value);
+            mapPictureBox.Refresh();
+        }
+
+        private void BDeleteBackgroundImage_Click(object sender, EventArgs e)
+        {
+            actualGame.Map.DeleteBackgroundImage();
+            tbOwnBoardFileName.Text = "";
+            nudLeftMargin.Value = FieldAttributes.Margin.Left;
+            nudRightMargin.Value = FieldAttributes.Margin.Right;
+            nudTopMargin.Value = FieldAttributes.Margin.Top;
+            nudBottomMargin.Value = FieldAttributes.Margin.Bottom;
+            mapPictureBox.Refresh();
+            UnsetGesichert(LORRATECStats.fileName);
+        }
+
+        /// <summary>
+        /// Speichert die Karte ohne Objekte als standard.fgm im Programmordner (Datei › Neu › Standard).
+        /// </summary>
+        private void BSaveStandard_Click(object sender, EventArgs e)
+        {
+            System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(Path.Combine(LORRATECStats.Programmpfad, "standard.fgm"), System.Text.Encoding.UTF8);
+            writer.Formatting = System.Xml.Formatting.Indented;
+            writer.WriteStartDocument();
+            actualGame.Map.SaveMapToXmlFile(writer, false);
+            writer.Close();
+        }
+
+        private void BZoomFit_Click(object sender, EventArgs e)
+        {
+            ZoomAnpassen();
+        }
+
+        private void TsmiOriginalBoard_Click(object sender, EventArgs e)
+        {
+            actualGame.Map.LoadRoomLayout(new MemoryStream(Resources.original));
+            UnsetGesichert(LORRATECStats.fileName);
+        }
+
+        private void TsmiWideFloors_Click(object sender, EventArgs e)
+        {
+            actualGame.Map.LoadRoomLayout(new MemoryStream(Resources.breiteFlureL));
+            UnsetGesichert(LORRATECStats.fileName);
+        }
         #endregion
 
         #region Raumgruppen
+        /// <summary>
+        /// Legt eine leere Raumgruppe mit dem eingegebenen Namen an.
+        /// </summary>
+        private void BCreateGroup_Click(object sender, EventArgs e)
+        {
+            string name = tbGroupName.Text;
+            if (name == "" || actualGame.Map.Roomgroups.Find(g => g.Name == name) != null)
+            {
+                MessageBox.Show(Language.messages_N_items["msgIllegalGroupName"]);
+                return;
+            }
+            actualGame.Map.Roomgroups.Add(new Roomgroup(name, actualGame.Settings));
+            cbGroupList.Items.Add(name);
+            cbGroupList.Text = name;
+            UnsetGesichert(LORRATECStats.fileName);
+        }
+
+        /// <summary>
+        /// Die in cbGroupList gewählte Gruppe; gibt es sie nicht, kommt eine Meldung und null.
+        /// </summary>
+        private Roomgroup GewaehlteGruppe()
+        {
+            Roomgroup gruppe = actualGame.Map.Roomgroups.Find(g => g.Name == cbGroupList.Text);
+            if (gruppe == null)
+                MessageBox.Show(Language.messages_N_items["msgGroupNotFound"]);
+            return gruppe;
+        }
+
+        /// <summary>
+        /// Wendet die Aktion auf die gewählte Gruppe an, zeichnet neu und markiert als ungesichert.
+        /// </summary>
+        private void GruppeAendern(Action<Roomgroup> aktion)
+        {
+            Roomgroup gruppe = GewaehlteGruppe();
+            if (gruppe == null) return;
+            aktion(gruppe);
+            mapPictureBox.Refresh();
+            UnsetGesichert(LORRATECStats.fileName);
+        }
+
+        private void BMoveGroupLeft_Click(object sender, EventArgs e)
+        {
+            GruppeAendern(g => g.moveLeft());
+        }
+
+        private void BMoveGroupUp_Click(object sender, EventArgs e)
+        {
+            GruppeAendern(g => g.moveUp());
+        }
+
+        private void BMoveGroupRight_Click(object sender, EventArgs e)
+        {
+            GruppeAendern(g => g.moveRight());
+        }
+
+        private void BMoveGroupDown_Click(object sender, EventArgs e)
+        {
+            GruppeAendern(g => g.moveDown());
+        }
+
+        private void BRotateGroup_Click(object sender, EventArgs e)
+        {
+            GruppeAendern(g => g.RotateGroup());
+        }
+
+        /// <summary>
+        /// Löscht die gewählte Gruppe mit ihren Räumen.
+        /// </summary>
+        private void BDeleteGroup_Click(object sender, EventArgs e)
+        {
+            GruppeAendern(g =>
+            {
+                actualGame.Map.Roomgroups.DeleteRoomGroup(g);
+                cbGroupList.Items.Remove(g.Name);
+            });
+        }
+
+        private void BSaveGroup_Click(object sender, EventArgs e)
+        {
+            Roomgroup gruppe = GewaehlteGruppe();
+            if (gruppe == null) return;
+            saveFileDialog1.DefaultExt = "fgr";
+            saveFileDialog1.AddExtension = true;
+            saveFileDialog1.Title = Language.messages_N_items["msgSaveRoomGroup"];
+            saveFileDialog1.FileName = gruppe.Name;
+            saveFileDialog1.Filter = "Fantasy Game Room Group (*.fgr)|*.fgr";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                gruppe.Save(saveFileDialog1.FileName);
+        }
+
+        /// <summary>
+        /// Lädt eine Raumgruppe in die Karte; Roomgroup.Open trägt ihren Namen selbst in die Liste ein.
+        /// </summary>
+        private void BLoadGroup_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.DefaultExt = "fgr";
+            openFileDialog1.AddExtension = true;
+            openFileDialog1.Title = Language.messages_N_items["msgLoadRoomGroup"];
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "Fantasy Game Room Group (*.fgr)|*.fgr";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                Roomgroup gruppe = Roomgroup.Open(openFileDialog1.FileName, actualGame.Settings);
+                if (gruppe == null) return;
+                actualGame.Map.Roomgroups.Add(gruppe);
+                cbGroupList.Text = gruppe.Name;
+                mapPictureBox.Refresh();
+                UnsetGesichert(LORRATECStats.fileName);
+            }
+        }
         #endregion
 
         #region Dateien und Export

@@ -500,12 +500,14 @@ namespace LORRATEC
             this.tsmiOriginalBoard.Name = "tsmiOriginalBoard";
             this.tsmiOriginalBoard.Size = new System.Drawing.Size(150, 22);
             this.tsmiOriginalBoard.Text = "Originalbrett";
+            this.tsmiOriginalBoard.Click += new System.EventHandler(this.TsmiOriginalBoard_Click);
             // 
             // tsmiWideFloors
             // 
             this.tsmiWideFloors.Name = "tsmiWideFloors";
             this.tsmiWideFloors.Size = new System.Drawing.Size(150, 22);
             this.tsmiWideFloors.Text = "Breite Flure";
+            this.tsmiWideFloors.Click += new System.EventHandler(this.TsmiWideFloors_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -1182,6 +1184,7 @@ namespace LORRATEC
             this.bCreateGroup.TabIndex = 0;
             this.bCreateGroup.Text = "Erstellen";
             this.bCreateGroup.UseVisualStyleBackColor = true;
+            this.bCreateGroup.Click += new System.EventHandler(this.BCreateGroup_Click);
             // 
             // cbGroupList
             // 
@@ -1200,6 +1203,7 @@ namespace LORRATEC
             this.bDeleteGroup.TabIndex = 5;
             this.bDeleteGroup.Text = "Löschen";
             this.bDeleteGroup.UseVisualStyleBackColor = true;
+            this.bDeleteGroup.Click += new System.EventHandler(this.BDeleteGroup_Click);
             // 
             // bSaveGroup
             // 
@@ -1209,6 +1213,7 @@ namespace LORRATEC
             this.bSaveGroup.TabIndex = 10;
             this.bSaveGroup.Text = "Speichern";
             this.bSaveGroup.UseVisualStyleBackColor = true;
+            this.bSaveGroup.Click += new System.EventHandler(this.BSaveGroup_Click);
             // 
             // bLoadGroup
             // 
@@ -1218,6 +1223,7 @@ namespace LORRATEC
             this.bLoadGroup.TabIndex = 11;
             this.bLoadGroup.Text = "Laden";
             this.bLoadGroup.UseVisualStyleBackColor = true;
+            this.bLoadGroup.Click += new System.EventHandler(this.BLoadGroup_Click);
             // 
             // lMoveGroup
             // 
@@ -1236,6 +1242,7 @@ namespace LORRATEC
             this.bMoveGroupUp.TabIndex = 4;
             this.bMoveGroupUp.Text = "▲";
             this.bMoveGroupUp.UseVisualStyleBackColor = true;
+            this.bMoveGroupUp.Click += new System.EventHandler(this.BMoveGroupUp_Click);
             // 
             // bMoveGroupLeft
             // 
@@ -1245,6 +1252,7 @@ namespace LORRATEC
             this.bMoveGroupLeft.TabIndex = 7;
             this.bMoveGroupLeft.Text = "◄";
             this.bMoveGroupLeft.UseVisualStyleBackColor = true;
+            this.bMoveGroupLeft.Click += new System.EventHandler(this.BMoveGroupLeft_Click);
             // 
             // bMoveGroupRight
             // 
@@ -1254,6 +1262,7 @@ namespace LORRATEC
             this.bMoveGroupRight.TabIndex = 8;
             this.bMoveGroupRight.Text = "►";
             this.bMoveGroupRight.UseVisualStyleBackColor = true;
+            this.bMoveGroupRight.Click += new System.EventHandler(this.BMoveGroupRight_Click);
             // 
             // bMoveGroupDown
             // 
@@ -1263,6 +1272,7 @@ namespace LORRATEC
             this.bMoveGroupDown.TabIndex = 12;
             this.bMoveGroupDown.Text = "▼";
             this.bMoveGroupDown.UseVisualStyleBackColor = true;
+            this.bMoveGroupDown.Click += new System.EventHandler(this.BMoveGroupDown_Click);
             // 
             // bRotateGroup
             // 
@@ -1272,6 +1282,7 @@ namespace LORRATEC
             this.bRotateGroup.TabIndex = 9;
             this.bRotateGroup.Text = "Drehen";
             this.bRotateGroup.UseVisualStyleBackColor = true;
+            this.bRotateGroup.Click += new System.EventHandler(this.BRotateGroup_Click);
             // 
             // tpRemarks
             // 
@@ -1547,6 +1558,7 @@ namespace LORRATEC
             this.bZoomFit.TabIndex = 1;
             this.bZoomFit.Text = "Einpassen";
             this.bZoomFit.UseVisualStyleBackColor = true;
+            this.bZoomFit.Click += new System.EventHandler(this.BZoomFit_Click);
             // 
             // cbAutoZoom
             // 
@@ -1624,6 +1636,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudSpielfeldBreite.ValueChanged += new System.EventHandler(this.NudSpielfeldGroesse_ValueChanged);
             // 
             // lMapHeight
             // 
@@ -1655,6 +1668,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudSpielfeldHoehe.ValueChanged += new System.EventHandler(this.NudSpielfeldGroesse_ValueChanged);
             // 
             // llChangeSize
             // 
@@ -1675,6 +1689,7 @@ namespace LORRATEC
             this.bSaveStandard.TabIndex = 14;
             this.bSaveStandard.Text = "Als Standard speichern";
             this.bSaveStandard.UseVisualStyleBackColor = true;
+            this.bSaveStandard.Click += new System.EventHandler(this.BSaveStandard_Click);
             // 
             // panel11
             // 
@@ -1695,6 +1710,7 @@ namespace LORRATEC
             this.bRLhoch.TabIndex = 0;
             this.bRLhoch.Text = "▲";
             this.bRLhoch.UseVisualStyleBackColor = true;
+            this.bRLhoch.Click += new System.EventHandler(this.BRLhoch_Click);
             // 
             // bRLlinks
             // 
@@ -1704,6 +1720,7 @@ namespace LORRATEC
             this.bRLlinks.TabIndex = 1;
             this.bRLlinks.Text = "◄";
             this.bRLlinks.UseVisualStyleBackColor = true;
+            this.bRLlinks.Click += new System.EventHandler(this.BRLlinks_Click);
             // 
             // bRLrechts
             // 
@@ -1713,6 +1730,7 @@ namespace LORRATEC
             this.bRLrechts.TabIndex = 2;
             this.bRLrechts.Text = "►";
             this.bRLrechts.UseVisualStyleBackColor = true;
+            this.bRLrechts.Click += new System.EventHandler(this.BRLrechts_Click);
             // 
             // bRLrunter
             // 
@@ -1722,6 +1740,7 @@ namespace LORRATEC
             this.bRLrunter.TabIndex = 3;
             this.bRLrunter.Text = "▼";
             this.bRLrunter.UseVisualStyleBackColor = true;
+            this.bRLrunter.Click += new System.EventHandler(this.BRLrunter_Click);
             // 
             // llMvLayout
             // 
@@ -1776,6 +1795,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudLeftMargin.ValueChanged += new System.EventHandler(this.NudLeftMargin_ValueChanged);
             // 
             // lRightMargin
             // 
@@ -1802,6 +1822,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudRightMargin.ValueChanged += new System.EventHandler(this.NudRightMargin_ValueChanged);
             // 
             // lTopMargin
             // 
@@ -1828,6 +1849,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudTopMargin.ValueChanged += new System.EventHandler(this.NudTopMargin_ValueChanged);
             // 
             // lBottomMargin
             // 
@@ -1854,6 +1876,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudBottomMargin.ValueChanged += new System.EventHandler(this.NudBottomMargin_ValueChanged);
             // 
             // lOwnBoard
             // 
@@ -1880,6 +1903,7 @@ namespace LORRATEC
             this.bBrowseOwnBoards.TabIndex = 6;
             this.bBrowseOwnBoards.Text = "...";
             this.bBrowseOwnBoards.UseVisualStyleBackColor = true;
+            this.bBrowseOwnBoards.Click += new System.EventHandler(this.BBrowseOwnBoards_Click);
             // 
             // bDeleteBackgroundImage
             // 
@@ -1889,6 +1913,7 @@ namespace LORRATEC
             this.bDeleteBackgroundImage.TabIndex = 10;
             this.bDeleteBackgroundImage.Text = "Löschen";
             this.bDeleteBackgroundImage.UseVisualStyleBackColor = true;
+            this.bDeleteBackgroundImage.Click += new System.EventHandler(this.BDeleteBackgroundImage_Click);
             // 
             // lPixelsPerField
             // 
@@ -1921,6 +1946,7 @@ namespace LORRATEC
             0,
             0,
             0});
+            this.nudPixelsPerField.ValueChanged += new System.EventHandler(this.NudPixelsPerField_ValueChanged);
             // 
             // bShowRemarks
             // 

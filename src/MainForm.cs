@@ -534,7 +534,7 @@ namespace LORRATEC
             {
                 ClearOldSettings();
                 actualGame = new FantasyGame(new Point((int)nudSpielfeldBreite.Value, (int)nudSpielfeldHoehe.Value));
-                mapPictureBox.Game = actualGame;
+                mapPictureBox.SetGame(actualGame);
                 mapPictureBox.Refresh();
             }
         }
