@@ -829,10 +829,13 @@ namespace LORRATEC
             // 8 Pixel für den Rahmen der PictureBox
             float faktor = Math.Min((pMapPictureBox.ClientSize.Width - 8f) / groesse.X, (pMapPictureBox.ClientSize.Height - 8f) / groesse.Y);
             int wert = Math.Max(tbarZoom.Minimum, Math.Min(tbarZoom.Maximum, (int)(faktor * 100)));
+            // Der Zoom gehört nicht zum Abenteuer: Einpassen lässt es gesichert
+            bool gesichert = LORRATECStats.gesichert;
             if (tbarZoom.Value != wert)
                 tbarZoom.Value = wert;
             else
                 TBarZoom_ValueChanged(this, EventArgs.Empty);
+            if (gesichert) SetGesichert(LORRATECStats.fileName);
         }
 
         private void Form1_Resize(object sender, EventArgs e)
