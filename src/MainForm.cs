@@ -536,6 +536,7 @@ namespace LORRATEC
                 actualGame = new FantasyGame(new Point((int)nudSpielfeldBreite.Value, (int)nudSpielfeldHoehe.Value));
                 mapPictureBox.SetGame(actualGame);
                 mapPictureBox.Refresh();
+                ZoomAnpassen();
             }
         }
 
