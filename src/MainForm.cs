@@ -534,8 +534,9 @@ namespace LORRATEC
             {
                 ClearOldSettings();
                 actualGame = new FantasyGame(new Point((int)nudSpielfeldBreite.Value, (int)nudSpielfeldHoehe.Value));
-                mapPictureBox.Game = actualGame;
+                mapPictureBox.SetGame(actualGame);
                 mapPictureBox.Refresh();
+                ZoomAnpassen();
             }
         }
 
