@@ -861,6 +861,38 @@ namespace LORRATEC
         }
 
         #region Symbole
+
+        /// <summary>
+        /// Ein neues Suchverzeichnis wählen: es wird Suchpfad, bleibt in den Einstellungen
+        /// gespeichert, der Baum wird neu aufgebaut und neu gesucht.
+        /// </summary>
+        private void BChangeSD_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                LORRATECStats.Suchpfad = folderBrowserDialog1.SelectedPath;
+                LORRATECStats.SuchSubPfad = LORRATECStats.Suchpfad;
+                Properties.Settings.Default.SearchPath = LORRATECStats.Suchpfad;
+                Properties.Settings.Default.Save();
+                sitvRootPath.Init_tvDirs(LORRATECStats.Suchpfad);
+                BStartSearch_Click(sender, e);
+            }
+        }
+
+        private void LlChangeSV_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            BChangeSD_Click(sender, e);
+        }
+
+        private void BColorSymbol_Click(object sender, EventArgs e)
+        {
+            hqColorDialog.Color = pSymbolColor.BackColor;
+            if (hqColorDialog.ShowDialog() == DialogResult.OK)
+            {
+                pSymbolColor.BackColor = hqColorDialog.Color;
+                LORRATECStats.SymbolColor = pSymbolColor.BackColor;
+            }
+        }
         #endregion
 
         #region Texte und Beschreibungen

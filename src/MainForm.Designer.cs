@@ -643,6 +643,7 @@ namespace LORRATEC
             this.llChangeSV.TabIndex = 1;
             this.llChangeSV.TabStop = true;
             this.llChangeSV.Text = "Suchverzeichnis ändern";
+            this.llChangeSV.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LlChangeSV_LinkClicked);
             // 
             // bChangeSD
             // 
@@ -652,6 +653,7 @@ namespace LORRATEC
             this.bChangeSD.TabIndex = 0;
             this.bChangeSD.Text = "Ändern";
             this.bChangeSD.UseVisualStyleBackColor = true;
+            this.bChangeSD.Click += new System.EventHandler(this.BChangeSD_Click);
             // 
             // panel2
             // 
@@ -1491,6 +1493,7 @@ namespace LORRATEC
             this.bColorSymbol.TabIndex = 0;
             this.bColorSymbol.Text = "Symbolfarbe";
             this.bColorSymbol.UseVisualStyleBackColor = true;
+            this.bColorSymbol.Click += new System.EventHandler(this.BColorSymbol_Click);
             // 
             // pSymbolColor
             // 

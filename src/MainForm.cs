@@ -649,7 +649,7 @@ namespace LORRATEC
                             // Hier nach Kriterien filtern (Zusätzliche Suchfelder!):
                             bool suexists = (searchTerms[0] == "");
 
-                            string[] tempstr = FileFunctions.relativizePath(alleDateien[k].ToString()).Split(new char[] { '\\' });
+                            string[] tempstr = FileFunctions.relativizePath(alleDateien[k].ToString()).Split(new char[] { '\\', '/' });
                             // Skips the first and last path segments and adds each folder in
                             // between as a search word. For "a\\b\\c\\x.fgs" that adds "b" and
                             // "c", so symbols can be found by the folders they sit in.
