@@ -812,6 +812,8 @@ namespace LORRATEC
                 akt2.CentreObjectIn(myPoint);
                 LORRATECStats.chosenObject = akt2;
                 mapPictureBox.PrepareForDragging(akt2.Position);
+                // Die Karte übernimmt die Maus von der Liste, damit Bewegen und Loslassen sie erreichen.
+                mapPictureBox.Capture = true;
                 bRotateChosenObject.Select();
                 bRotateChosenObject.Focus();
             }
