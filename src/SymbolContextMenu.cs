@@ -7,6 +7,8 @@ namespace LORRATEC
     {
         public SymbolContextMenu(MapPictureBox owner) : base(owner)
         {
+            // Nach dem Entfernen zeigt die Liste der verwendeten Symbole die neue Anzahl.
+            tsmiDelete.Click += (sender, e) => ObjectList.ListObjectsInListBox(LORRATECStats.lbUsedTiles);
         }
     }
 }
