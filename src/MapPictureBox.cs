@@ -112,8 +112,10 @@ namespace LORRATEC
             int newY = e.Y;
             // The hit test runs before any button is examined, and everything below requires a hit
             // and a mainForm. This means the field-colouring branch under XButton1 can never run
-            // from here.
-            LORRATECStats.chosenObject = this.Game.Map.GetObjectAtPos(newX, newY);
+            // from here. While dragging, the dragged object (perhaps a symbol from the list, not yet
+            // on the map) stays chosen.
+            if (!LORRATECStats.dragging)
+                LORRATECStats.chosenObject = this.Game.Map.GetObjectAtPos(newX, newY);
             if (LORRATECStats.chosenObject != null && this.mainForm != null)
             {
                 if (e.Button.ToString() == "Left")
