@@ -867,6 +867,76 @@ namespace LORRATEC
         #endregion
 
         #region Räume
+        /// <summary>
+        /// Füllt imageList1 und lvBorderStyle mit den 16 Rahmenbildern in der Reihenfolge von
+        /// RoomSettings, so dass der Index die Rahmenart ist (links 1, oben 2, rechts 4, unten 8).
+        /// </summary>
+        private void InitBorderStyleList()
+        {
+            imageList1.Images.AddRange(new Image[] { Resources.RahmenNone, Resources.RahmenLeft, Resources.RahmenTop,
+                Resources.RahmenLT, Resources.RahmenRight, Resources.RahmenLR, Resources.RahmenTR, Resources.RahmenNotBottom,
+                Resources.RahmenBottom, Resources.RahmenLB, Resources.RahmenTB, Resources.RahmenNotRight, Resources.RahmenBR,
+                Resources.RahmenNotTop, Resources.RahmenNotLeft, Resources.RahmenVoll });
+            for (int i = 0; i < imageList1.Images.Count; i++)
+                lvBorderStyle.Items.Add("", i);
+        }
+
+        /// <summary>
+        /// Öffnet die Raumeinstellungen und übernimmt beim Schließen ihre Werte in den Raumreiter.
+        /// </summary>
+        private void BRoomColor_Click(object sender, EventArgs e)
+        {
+            using (RoomSettings roomSettings = new RoomSettings())
+            {
+                roomSettings.ShowDialog();
+                // Die Transparenz steht im Schieberegler, die Farbe selbst bleibt deckend.
+                bRoomColor.BackColor = Color.FromArgb(255, roomSettings.RoomColor);
+                bBorderColor.BackColor = roomSettings.BorderColor;
+                tbBorderWidth.Value = roomSettings.BorderWidth;
+                // Transparency ist die Deckkraft in Prozent, der Regler zeigt die Transparenz.
+                tbTransparency.Value = 100 - roomSettings.Transparency;
+                lvBorderStyle.Items[roomSettings.BorderStyle].Selected = true;
+            }
+        }
+
+        private void BBorderColor_Click(object sender, EventArgs e)
+        {
+            if (hqColorDialog.ShowDialog() == DialogResult.OK)
+                bBorderColor.BackColor = hqColorDialog.Color;
+        }
+
+        private void LvBorderStyle_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Beim Wechsel der Auswahl ist zwischendurch nichts gewählt.
+            if (lvBorderStyle.SelectedIndices.Count > 0)
+                LORRATECStats.BorderStyle = lvBorderStyle.SelectedIndices[0];
+        }
+
+        private void TbBorderWidth_ValueChanged(object sender, EventArgs e)
+        {
+            lBorderWidthValue.Text = tbBorderWidth.Value.ToString();
+        }
+
+        private void TbTransparency_ValueChanged(object sender, EventArgs e)
+        {
+            lTransparencyValue.Text = tbTransparency.Value.ToString();
+        }
+
+        private void CbFixColors_CheckedChanged(object sender, EventArgs e)
+        {
+            LORRATECStats.FixColors = cbFixColors.Checked;
+        }
+
+        private void CbFixRooms_CheckedChanged(object sender, EventArgs e)
+        {
+            LORRATECStats.FixRooms = cbFixRooms.Checked;
+        }
+
+        private void CbShowGrid_CheckedChanged(object sender, EventArgs e)
+        {
+            LORRATECStats.ShowGrid = cbShowGrid.Checked;
+            mapPictureBox.Refresh();
+        }
         #endregion
 
         #region Spielfeld und Zoom

@@ -964,6 +964,7 @@ namespace LORRATEC
             this.cbShowGrid.TabIndex = 16;
             this.cbShowGrid.Text = "Gitter anzeigen";
             this.cbShowGrid.UseVisualStyleBackColor = true;
+            this.cbShowGrid.CheckedChanged += new System.EventHandler(this.CbShowGrid_CheckedChanged);
             // 
             // cbFixRooms
             // 
@@ -974,6 +975,7 @@ namespace LORRATEC
             this.cbFixRooms.TabIndex = 18;
             this.cbFixRooms.Text = "Räume fixieren";
             this.cbFixRooms.UseVisualStyleBackColor = true;
+            this.cbFixRooms.CheckedChanged += new System.EventHandler(this.CbFixRooms_CheckedChanged);
             // 
             // cbFixColors
             // 
@@ -984,6 +986,7 @@ namespace LORRATEC
             this.cbFixColors.TabIndex = 19;
             this.cbFixColors.Text = "Farben fixieren";
             this.cbFixColors.UseVisualStyleBackColor = true;
+            this.cbFixColors.CheckedChanged += new System.EventHandler(this.CbFixColors_CheckedChanged);
             // 
             // cbFixSymbols
             // 
@@ -1035,6 +1038,7 @@ namespace LORRATEC
             this.bRoomColor.TabIndex = 1;
             this.bRoomColor.Text = "Raumfarbe";
             this.bRoomColor.UseVisualStyleBackColor = false;
+            this.bRoomColor.Click += new System.EventHandler(this.BRoomColor_Click);
             // 
             // bBorderColor
             // 
@@ -1046,6 +1050,7 @@ namespace LORRATEC
             this.bBorderColor.TabIndex = 2;
             this.bBorderColor.Text = "Rahmenfarbe";
             this.bBorderColor.UseVisualStyleBackColor = false;
+            this.bBorderColor.Click += new System.EventHandler(this.BBorderColor_Click);
             // 
             // llColor
             // 
@@ -1069,6 +1074,7 @@ namespace LORRATEC
             this.lvBorderStyle.SmallImageList = this.imageList1;
             this.lvBorderStyle.TabIndex = 2;
             this.lvBorderStyle.UseCompatibleStateImageBehavior = false;
+            this.lvBorderStyle.SelectedIndexChanged += new System.EventHandler(this.LvBorderStyle_SelectedIndexChanged);
             // 
             // lBorderWidth
             // 
@@ -1097,6 +1103,7 @@ namespace LORRATEC
             this.tbBorderWidth.TabIndex = 7;
             this.tbBorderWidth.TickFrequency = 10;
             this.tbBorderWidth.Value = 12;
+            this.tbBorderWidth.ValueChanged += new System.EventHandler(this.TbBorderWidth_ValueChanged);
             // 
             // lTransparency
             // 
@@ -1124,6 +1131,7 @@ namespace LORRATEC
             this.tbTransparency.Size = new System.Drawing.Size(145, 45);
             this.tbTransparency.TabIndex = 14;
             this.tbTransparency.TickFrequency = 10;
+            this.tbTransparency.ValueChanged += new System.EventHandler(this.TbTransparency_ValueChanged);
             // 
             // tbBorderOffset
             // 

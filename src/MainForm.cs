@@ -386,6 +386,7 @@ namespace LORRATEC
             SetGesichert(LORRATECStats.fileName);
             LORRATECStats.RoomColorButton = bRoomColor;
             LORRATECStats.BorderColorButton = bBorderColor;
+            InitBorderStyleList();
         }
 
         private void SetLanguage()
