@@ -889,14 +889,20 @@ namespace LORRATEC
             using (RoomSettings roomSettings = new RoomSettings())
             {
                 roomSettings.ShowDialog();
-                // Die Transparenz steht im Schieberegler, die Farbe selbst bleibt deckend.
-                bRoomColor.BackColor = Color.FromArgb(255, roomSettings.RoomColor);
-                bBorderColor.BackColor = roomSettings.BorderColor;
-                tbBorderWidth.Value = roomSettings.BorderWidth;
-                // Transparency ist die Deckkraft in Prozent, der Regler zeigt die Transparenz.
-                tbTransparency.Value = 100 - roomSettings.Transparency;
-                lvBorderStyle.Items[roomSettings.BorderStyle].Selected = true;
+                TakeRoomSettings(roomSettings);
             }
+        }
+
+        private void TakeRoomSettings(RoomSettings roomSettings)
+        {
+            // Die Transparenz steht im Schieberegler, die Farbe selbst bleibt deckend.
+            bRoomColor.BackColor = Color.FromArgb(255, roomSettings.RoomColor);
+            bBorderColor.BackColor = roomSettings.BorderColor;
+            tbBorderWidth.Value = roomSettings.BorderWidth;
+            // Transparency ist die Deckkraft in Prozent, der Regler zeigt die Transparenz.
+            tbTransparency.Value = 100 - roomSettings.Transparency;
+            LORRATECStats.BorderStyle = roomSettings.BorderStyle;
+            lvBorderStyle.Items[roomSettings.BorderStyle].Selected = true;
         }
 
         private void BBorderColor_Click(object sender, EventArgs e)

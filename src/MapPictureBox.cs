@@ -141,6 +141,11 @@ namespace LORRATEC
                         Point position = new Point(LORRATECStats.chosenObject.Position.X - e.X, LORRATECStats.chosenObject.Position.Y - e.Y);
                         PrepareForDragging(position);
                     }
+                    else
+                    {
+                        // A fixed room stays unchosen; a chosen object is left out of the redraw.
+                        LORRATECStats.chosenObject = null;
+                    }
                 }
                 else if (e.Button.ToString() == "Right")
                 {

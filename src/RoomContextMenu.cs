@@ -401,9 +401,9 @@ namespace LORRATEC
     {
       int alphavalue = ((FO_Room)Object).Color.A;
       // Maps alpha 0..255 onto the slider's 0..100, inverted so that 0 means opaque. For example,
-      // alpha 255 gives 100 - 100 = 0, alpha 0 gives 100, and alpha 128 gives 100 - (int)50.196 =
-      // 50. The int cast truncates the value.
-      int value = 100 - (int)(100.0f * ((float)alphavalue / 255.0f));
+      // alpha 255 gives 100 - 100 = 0, alpha 0 gives 100, and alpha 128 gives 100 - 50 = 50.
+      // Rounding keeps the alpha that trackBarValueChanged writes back when the menu opens.
+      int value = 100 - (int)Math.Round(100.0f * ((float)alphavalue / 255.0f));
       // The computed value always falls within 0..100, so it fits the slider's Maximum of 100.
       tbmiTransparency.trackBar.Value = value;
       // Uses the same 255 - alpha scale as the slider handler, so the caption matches whichever
