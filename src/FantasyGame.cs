@@ -101,9 +101,56 @@ namespace LORRATEC
             return remarks;
         }
 
+        /// <summary>
+        /// Die Seiten des Abenteuers als Bilder von 2480 x 3505 (A4 bei 300 dpi): Titel, Karte in der
+        /// oberen Hälfte, dann die Texte; ab Format 1 jede Seite als halbe Seite im Querformat.
+        /// </summary>
         public List<Bitmap> GetPageBitmaps(float fontSize, RectangleF borders, int format)
         {
-            throw new NotImplementedException();
+            const double cm = 118.11023622047244;
+            List<Bitmap> pages = new List<Bitmap>();
+            PrintPage page = new PrintPage(2480, 3505);
+            page.PrintGraphics.Clear(Color.White);
+            Font font = new Font("Gaze", fontSize * 1.5f, FontStyle.Bold);
+            SizeF titleSize = page.PrintGraphics.MeasureString(Descriptions.Title, font);
+            int top = (int)(borders.Y * cm);
+            page.PrintGraphics.DrawString(Descriptions.Title, font, Brushes.Black, (2480 - titleSize.Width) / 2, top);
+            top += (int)titleSize.Height;
+            Bitmap plan = Map.getPlanBitmapUnscaled();
+            int width = (int)(2480 - (borders.X + borders.Width) * cm);
+            double scale = BitmapTools.GetOptScale(plan.Size, new Size(width, 1753 - top));
+            Size mapSize = new Size((int)(plan.Width * scale), (int)(plan.Height * scale));
+            page.PrintGraphics.DrawImage(plan, new Rectangle((2480 - mapSize.Width) / 2, top, mapSize.Width, mapSize.Height));
+
+            string text = Descriptions.Introduction + "\n\n" + Descriptions.AdditionalRemarks + "\n";
+            foreach (KeyValuePair<string, string> remark in GetRemarks())
+            {
+                text += "\n" + remark.Key + ": " + remark.Value;
+            }
+            if (Descriptions.WanderingMonster != "")
+            {
+                text += "\n\n" + Language.getItemCaption("gbWanderingMonster") + " " + Descriptions.WanderingMonster;
+            }
+            // Auf Seite 1 beginnt der Text unter der Karte, auf den Folgeseiten am oberen Rand.
+            RectangleF textBorders = new RectangleF(borders.X, (float)((top + mapSize.Height) / cm) + 0.5f, borders.Width, borders.Height);
+            while (true)
+            {
+                text = TextToBitmap.PrintParagraphs(text, (int)fontSize, page.PrintGraphics, textBorders, page.PrintBitmap.Size, "Gaze");
+                Bitmap bitmap = page.PrintBitmap;
+                if (format > 0)
+                {
+                    // wie Campaign.RotateScaledBitmap: auf halbe Größe gestaucht und gedreht
+                    bitmap = new Bitmap(1752, 2480);
+                    Graphics.FromImage(bitmap).DrawImage(page.PrintBitmap, 0, 0, 1752, 2480);
+                    bitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                }
+                pages.Add(bitmap);
+                if (text.Length == 0)
+                    return pages;
+                page = new PrintPage(2480, 3505);
+                page.PrintGraphics.Clear(Color.White);
+                textBorders = borders;
+            }
         }
     }
 }

@@ -879,9 +879,20 @@ namespace LORRATEC
         #endregion
 
         #region Drucken
+        private void TsmiPrintOptions_Click(object sender, EventArgs e)
+        {
+            // Das aktuelle Abenteuer, denn der Konstruktor kopierte nur das erste.
+            printOptions.printFantasyGame = true;
+            printOptions.actualGame = actualGame;
+            printOptions.ShowDialog();
+        }
         #endregion
 
         #region Kampagne
+        private void KampagneErstellenÄndernToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new CampaignDialogue().ShowDialog();
+        }
         #endregion
     }
 }

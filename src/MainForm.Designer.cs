@@ -429,6 +429,7 @@ namespace LORRATEC
             this.tsmiPrintOptions.Name = "tsmiPrintOptions";
             this.tsmiPrintOptions.Size = new System.Drawing.Size(220, 22);
             this.tsmiPrintOptions.Text = "Druckeinstellungen";
+            this.tsmiPrintOptions.Click += new System.EventHandler(this.TsmiPrintOptions_Click);
             // 
             // tsmiPrintPreview
             // 
@@ -524,6 +525,7 @@ namespace LORRATEC
             this.kampagneErstellenändernToolStripMenuItem.Name = "kampagneErstellenändernToolStripMenuItem";
             this.kampagneErstellenändernToolStripMenuItem.Size = new System.Drawing.Size(230, 22);
             this.kampagneErstellenändernToolStripMenuItem.Text = "Kampagne erstellen/ändern";
+            this.kampagneErstellenändernToolStripMenuItem.Click += new System.EventHandler(this.KampagneErstellenÄndernToolStripMenuItem_Click);
             // 
             // toolStripMenuItem7
             // 

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace LORRATEC
@@ -16,8 +20,88 @@ namespace LORRATEC
         public DecPoint papierFormat = new DecPoint(827, 1169);
         public float rand_links = 50, rand_rechts = 50, rand_oben = 50, rand_unten = 50, abstand = 50;
 
+        /// <summary>
+        /// Die Seitenbilder für Vorschau und Druck, ein Bild je Blatt.
+        /// </summary>
+        private List<Bitmap> pages;
+        private int pageIndex;
+
         public PrintOptions()
         {
+            InitializeComponent();
+            cbFormat.SelectedIndex = 0;
+        }
+
+        private void PrintOptions_VisibleChanged(object sender, EventArgs e)
+        {
+            if (!Visible) return;
+            tbDrucker.Text = drucker;
+            nudPapierBreite.Value = (decimal)papierFormat.Width;
+            nudPapierHoehe.Value = (decimal)papierFormat.Height;
+            cbLandscape.Checked = landscape;
+            cbUserDefined.Checked = userDefined;
+            nudRandLinks.Value = (decimal)rand_links;
+            nudRandRechts.Value = (decimal)rand_rechts;
+            nudRandOben.Value = (decimal)rand_oben;
+            nudRandUnten.Value = (decimal)rand_unten;
+            nudAbstand.Value = (decimal)abstand;
+        }
+
+        private void PrintOptions_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            drucker = tbDrucker.Text;
+            papierFormat = new DecPoint((double)nudPapierBreite.Value, (double)nudPapierHoehe.Value);
+            landscape = cbLandscape.Checked;
+            userDefined = cbUserDefined.Checked;
+            rand_links = (float)nudRandLinks.Value;
+            rand_rechts = (float)nudRandRechts.Value;
+            rand_oben = (float)nudRandOben.Value;
+            rand_unten = (float)nudRandUnten.Value;
+            abstand = (float)nudAbstand.Value;
+        }
+
+        private void GetPages()
+        {
+            float rand = (float)nudRand.Value;
+            RectangleF borders = new RectangleF(rand, rand, rand, rand);
+            if (printFantasyGame)
+                pages = actualGame.GetPageBitmaps((float)nudSchriftgroesse.Value, borders, cbFormat.SelectedIndex);
+            else
+                pages = campaign.GetPageBitmaps((int)nudSchriftgroesse.Value, borders, cbFormat.SelectedIndex);
+        }
+
+        private void BVorschau_Click(object sender, EventArgs e)
+        {
+            GetPages();
+            ppdPages.ShowDialog();
+        }
+
+        private void BDrucken_Click(object sender, EventArgs e)
+        {
+            GetPages();
+            pdPages.PrinterSettings.PrinterName = tbDrucker.Text;
+            // Druckfehler werden gemeldet statt das Programm zu beenden.
+            try { pdPages.Print(); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        }
+
+        private void PdPages_BeginPrint(object sender, PrintEventArgs e)
+        {
+            pageIndex = 0;
+        }
+
+        private void PdPages_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)
+        {
+            // Querformatige Seitenbilder (Format 1) kommen quer aufs Blatt.
+            e.PageSettings.PaperSize = new PaperSize("", (int)nudPapierBreite.Value, (int)nudPapierHoehe.Value);
+            e.PageSettings.Landscape = pages[pageIndex].Width > pages[pageIndex].Height;
+        }
+
+        private void PdPages_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            e.Graphics.DrawImage(pages[pageIndex], e.PageBounds);
+            pageIndex++;
+            e.HasMorePages = pageIndex < pages.Count;
         }
     }
 }
