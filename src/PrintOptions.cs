@@ -99,7 +99,9 @@ namespace LORRATEC
 
         private void PdPages_PrintPage(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.DrawImage(pages[pageIndex], e.PageBounds);
+            // Das Bild behält sein Seitenverhältnis, auch wenn das Blatt nicht quer kommt.
+            double scale = BitmapTools.GetOptScale(pages[pageIndex].Size, e.PageBounds.Size);
+            e.Graphics.DrawImage(pages[pageIndex], e.PageBounds.X, e.PageBounds.Y, (int)(pages[pageIndex].Width * scale), (int)(pages[pageIndex].Height * scale));
             pageIndex++;
             e.HasMorePages = pageIndex < pages.Count;
         }
