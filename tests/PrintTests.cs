@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -56,6 +59,27 @@ namespace LORRATEC.Tests
 
             Assert.True(pages.Count > 1);
             Assert.All(pages, p => Assert.Equal(new Size(width, height), p.Size));
+        }
+
+        /// <summary>
+        /// Needs a printer queue (Mono reads the paper size only from an installed printer);
+        /// .ci/run sets up a dummy one.
+        /// </summary>
+        [Fact]
+        public void PrintPreviewRunsRemarksThatDoNotFitOntoPageTwo()
+        {
+            LORRATECStats.Programmpfad = AppDomain.CurrentDomain.BaseDirectory;
+            MainForm form = new MainForm();
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(MainForm).GetField("actualGame", flags).SetValue(form, AdventureWithRemarks("Die Gruft", 8));
+            PrintDocument document = (PrintDocument)typeof(MainForm).GetField("printDocument1", flags).GetValue(form);
+            PreviewPrintController controller = new PreviewPrintController();
+            document.PrintController = controller;
+
+            typeof(MainForm).GetMethod("PrepareToPrint", flags).Invoke(form, new object[] { "" });
+            document.Print();
+
+            Assert.Equal(2, controller.GetPreviewPageInfo().Length);
         }
     }
 }
