@@ -876,6 +876,25 @@ namespace LORRATEC
         #endregion
 
         #region Dateien und Export
+        /// <summary>
+        /// Legt die ungezoomte Grafik der Karte in die Zwischenablage
+        /// </summary>
+        private void TsmiCopyToClipboard_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetImage(actualGame.Map.getPlanBitmapUnscaled());
+        }
+
+        /// <summary>
+        /// Exportiert das Abenteuer als HTML-Seite
+        /// </summary>
+        private void TsmiSaveToHTML_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog aSaveFileDialog = new SaveFileDialog { DefaultExt = "html", AddExtension = true, Filter = "HTML (*.html)|*.html" };
+            if (aSaveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                HTMLExport.ExportAdventureToHTML(actualGame, aSaveFileDialog.FileName);
+            }
+        }
         #endregion
 
         #region Drucken

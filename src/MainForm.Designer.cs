@@ -412,12 +412,14 @@ namespace LORRATEC
             this.tsmiCopyToClipboard.Name = "tsmiCopyToClipboard";
             this.tsmiCopyToClipboard.Size = new System.Drawing.Size(200, 22);
             this.tsmiCopyToClipboard.Text = "In die Zwischenablage";
+            this.tsmiCopyToClipboard.Click += new System.EventHandler(this.TsmiCopyToClipboard_Click);
             // 
             // tsmiSaveToHTML
             // 
             this.tsmiSaveToHTML.Name = "tsmiSaveToHTML";
             this.tsmiSaveToHTML.Size = new System.Drawing.Size(220, 22);
             this.tsmiSaveToHTML.Text = "Als HTML speichern";
+            this.tsmiSaveToHTML.Click += new System.EventHandler(this.TsmiSaveToHTML_Click);
             // 
             // toolStripSeparator4
             // 
