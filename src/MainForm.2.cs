@@ -75,9 +75,8 @@ namespace LORRATEC
             if (aSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string SaveAsFileName = aSaveFileDialog.FileName;
-                // The file is written in the format Bitmap.Save picks by default, whatever
-                // extension was chosen in the dialog.
-                mapGraphics.Save(SaveAsFileName);
+                // The file is written in the format of its extension (.png, otherwise JPEG).
+                mapGraphics.Save(SaveAsFileName, Path.GetExtension(SaveAsFileName).ToLower() == ".png" ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg);
             }
         }
 
@@ -623,11 +622,12 @@ namespace LORRATEC
             {
                 InsertFileName_recentlyUsed(openFileDialog1.FileName);
                 cbGroupList.Items.Clear();
-                actualGame = FantasyGame.LoadFromXmlFile(openFileDialog1.FileName, mapPictureBox);
+                FantasyGame loadedGame = FantasyGame.LoadFromXmlFile(openFileDialog1.FileName, mapPictureBox);
 
                 // A load that returns null changes nothing further.
-                if (actualGame != null)
+                if (loadedGame != null)
                 {
+                    actualGame = loadedGame;
                     actualGame.Map.Objects.ListObjectsInListBox(lbUsedTiles);
 
                     // SettingTexts stays set while the text boxes are filled from the loaded game,
