@@ -38,6 +38,10 @@ namespace LORRATEC.Tests
         public void AdventureSurvivesSaveAndLoad()
         {
             FantasyGame game = MakeAdventure();
+            LORRATECStats.Suchpfad = SymbolTests.NeuerOrdner();
+            string symbolFile = SymbolTests.SymbolMitEditor(Path.Combine(LORRATECStats.Suchpfad, "Moebel"), "Tisch");
+            game.Map.Objects.Add(new FO_Symbol(symbolFile, new Point(8, 1), game.Settings));
+            game.Map.AddText("Schatz", 30, new Point(1, 8));
             string file = TempFile(".fga");
 
             game.SaveToXmlFile(file);
@@ -55,7 +59,11 @@ namespace LORRATEC.Tests
             Assert.Equal(new Point(5, 4), ((FO_Room)keller.FieldObjects[1]).FeldPosition);
             Assert.Equal(Color.Blue.ToArgb(), ((FO_Room)keller.FieldObjects[1]).Color.ToArgb());
             Assert.Equal(game.GetRemarks(), back.GetRemarks());
-            Assert.Equal(3, back.Map.Objects.Count);
+            Assert.Equal(5, back.Map.Objects.Count);
+            FO_Symbol symbol = (FO_Symbol)back.Map.Objects.GetObjectAtIndex(0);
+            Assert.Equal("Tisch", symbol.Name);
+            Assert.Equal(new Point(8, 1), symbol.FeldPosition);
+            Assert.Equal("Schatz", ((FO_FieldText)back.Map.Objects.GetObjectAtIndex(4)).Text);
             Assert.Equal(Color.Green.ToArgb(), back.Map.FieldColors[4, 3].ToArgb());
             Assert.Equal(Color.Gray.ToArgb(), back.Map.FieldColors[0, 0].ToArgb());
         }

@@ -10,7 +10,7 @@ namespace LORRATEC.Tests
 {
     public class SymbolTests
     {
-        private static string NeuerOrdner()
+        internal static string NeuerOrdner()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "symboltest_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(ordner, "Moebel"));
@@ -28,7 +28,7 @@ namespace LORRATEC.Tests
         /// <summary>
         /// Schreibt mit dem Symbol-Editor eine .fgs-Datei (2x1 Felder, rechte Hälfte rot).
         /// </summary>
-        private static string SymbolMitEditor(string ordner, string name)
+        internal static string SymbolMitEditor(string ordner, string name)
         {
             Bitmap bild = new Bitmap(40, 20);
             using (Graphics g = Graphics.FromImage(bild))
