@@ -388,7 +388,7 @@ namespace LORRATEC
       return true;
     }
 
-    private Bitmap RotateScaledBitmap(Bitmap bitmap)
+    internal static Bitmap RotateScaledBitmap(Bitmap bitmap)
     {
       // The A4 page is squeezed into 1752 x 2480 and then turned into landscape at 2480 x 1752.
       Bitmap newBitmap = new Bitmap(1752, 2480);

@@ -136,15 +136,8 @@ namespace LORRATEC
             while (true)
             {
                 text = TextToBitmap.PrintParagraphs(text, (int)fontSize, page.PrintGraphics, textBorders, page.PrintBitmap.Size, "Gaze");
-                Bitmap bitmap = page.PrintBitmap;
-                if (format > 0)
-                {
-                    // wie Campaign.RotateScaledBitmap: auf halbe Größe gestaucht und gedreht
-                    bitmap = new Bitmap(1752, 2480);
-                    Graphics.FromImage(bitmap).DrawImage(page.PrintBitmap, 0, 0, 1752, 2480);
-                    bitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
-                }
-                pages.Add(bitmap);
+                // ab Format 1 wie bei der Kampagne auf halbe Größe gestaucht und gedreht
+                pages.Add(format > 0 ? Campaign.RotateScaledBitmap(page.PrintBitmap) : page.PrintBitmap);
                 if (text.Length == 0)
                     return pages;
                 page = new PrintPage(2480, 3505);

@@ -91,7 +91,7 @@ namespace LORRATEC.Tests
             Assert.Equal(new Point(-1, -1), settings.Field(new Point(0, 0)));
         }
 
-        private static string Pixels(Bitmap bitmap)
+        internal static string Pixels(Bitmap bitmap)
         {
             StringBuilder sb = new StringBuilder();
             for (int x = 0; x < bitmap.Width; x += 7)

@@ -15,7 +15,7 @@ namespace LORRATEC.Tests
             LORRATECStats.Programmpfad = AppDomain.CurrentDomain.BaseDirectory;
         }
 
-        private static object Get(MainForm form, string name)
+        internal static object Get(MainForm form, string name)
         {
             return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }

@@ -16,11 +16,6 @@ namespace LORRATEC.Tests
             LORRATECStats.Programmpfad = AppDomain.CurrentDomain.BaseDirectory;
         }
 
-        private static object Get(MainForm form, string name)
-        {
-            return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static void Click(MainForm form, string name)
         {
             typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
@@ -34,8 +29,8 @@ namespace LORRATEC.Tests
         {
             LORRATECStats.gesichert = true;
             Click(form, "NewOriginalBoard_Click");
-            game = (FantasyGame)Get(form, "actualGame");
-            ((TextBox)Get(form, "tbGroupName")).Text = "North";
+            game = (FantasyGame)MapTabTests.Get(form, "actualGame");
+            ((TextBox)MapTabTests.Get(form, "tbGroupName")).Text = "North";
             Click(form, "BCreateGroup_Click");
             Roomgroup north = game.Map.Roomgroups.Find(g => g.Name == "North");
             for (int i = 0; i < 2; i++)
@@ -56,7 +51,7 @@ namespace LORRATEC.Tests
             Point a0 = a.FeldPosition, b0 = b.FeldPosition;
             Point sizeA = a.Groesse, sizeB = b.Groesse;
 
-            Assert.Equal("North", ((ComboBox)Get(form, "cbGroupList")).Text);
+            Assert.Equal("North", ((ComboBox)MapTabTests.Get(form, "cbGroupList")).Text);
             Click(form, "BMoveGroupRight_Click");
             Click(form, "BMoveGroupRight_Click");
             Click(form, "BMoveGroupDown_Click");
@@ -77,7 +72,7 @@ namespace LORRATEC.Tests
         {
             MainForm form = new MainForm();
             Roomgroup north = NorthWithTwoRooms(form, out FantasyGame game);
-            ComboBox list = (ComboBox)Get(form, "cbGroupList");
+            ComboBox list = (ComboBox)MapTabTests.Get(form, "cbGroupList");
             int rooms = game.Map.Roomgroups.CountRooms();
             FO_Room a = (FO_Room)north.FieldObjects[0], b = (FO_Room)north.FieldObjects[1];
             string file = Path.GetTempFileName();

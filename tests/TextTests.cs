@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -33,7 +32,7 @@ namespace LORRATEC.Tests
             Assert.Equal(new Point(5, 7), loaded.FeldPosition);
             Assert.Equal(4, loaded.TextAlign);
             Assert.True(loaded.Border);
-            Assert.Equal(Pixels(text.getSmallImage()), Pixels(loaded.getSmallImage()));
+            Assert.Equal(MapModelTests.Pixels(text.getSmallImage()), MapModelTests.Pixels(loaded.getSmallImage()));
         }
 
         [Fact]
@@ -139,15 +138,6 @@ namespace LORRATEC.Tests
                         minY = System.Math.Min(minY, y); maxY = System.Math.Max(maxY, y);
                     }
             return Rectangle.FromLTRB(text.Position.X + minX, text.Position.Y + minY, text.Position.X + maxX, text.Position.Y + maxY);
-        }
-
-        private static string Pixels(Bitmap bitmap)
-        {
-            StringBuilder sb = new StringBuilder();
-            for (int x = 0; x < bitmap.Width; x += 7)
-                for (int y = 0; y < bitmap.Height; y += 7)
-                    sb.Append(bitmap.GetPixel(x, y).ToArgb());
-            return sb.ToString();
         }
     }
 }
