@@ -193,15 +193,18 @@ namespace LORRATEC
         {
             if (OFDOpenCampaign.ShowDialog() == DialogResult.OK && !OFDOpenCampaign.FileName.Equals(""))
             {
-                // From here on every handler edits the loaded campaign, so it must be assigned
-                // before any text box below is filled.
-                campaign = Campaign.LoadFromXml(OFDOpenCampaign.FileName);
+                // A file that can't be read gives null; the current campaign then stays. From here
+                // on every handler edits the loaded campaign, so it must be assigned before any
+                // text box below is filled.
+                Campaign geladen = Campaign.LoadFromXml(OFDOpenCampaign.FileName);
+                if (geladen == null) return;
+                campaign = geladen;
                 string title1 = "";
                 string title2 = "";
                 // The title is read into locals before either text box changes. Setting TBTitle1
                 // fires tbTitle_TextChanged, which would otherwise store the old TBTitle2 text as
-                // the second part. If the load returned null or the title has fewer than two
-                // parts, the exception is swallowed and the titles stay empty.
+                // the second part. If the title has fewer than two parts, the exception is
+                // swallowed and the titles stay empty.
                 try
                 {
                     string[] title = campaign.GetCampaignTitle();

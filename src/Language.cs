@@ -80,6 +80,9 @@ namespace LORRATEC
             messages_N_items.Add("itemNoneGroup", "Ohne Gruppe");
             messages_N_items.Add("tsmiDefaultGroup", "Keine");
             messages_N_items.Add("msgLayoutSaved", "Layout gespeichert.");
+            messages_N_items.Add("ddtextFormatPortrait", "0 Hochformat");
+            messages_N_items.Add("ddtextFormatLandscapeHalf", "1 Querformat, halbe Größe");
+            messages_N_items.Add("ddtextFormatBooklet", "2 Heft");
         }
         public static void findLanguages(ToolStripMenuItem tsmi_toAddto, EventHandler MethodCalledWhenLanguageSelected)
         {

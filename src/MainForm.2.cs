@@ -415,7 +415,8 @@ namespace LORRATEC
 
                     Font gFont = new Font(font.Name, font.Size, fs);
 
-                    SizeF ausmassDR = graphics.MeasureString(testWort + " ", gFont);
+                    // The trailing space is measured too, so one space stands between words.
+                    SizeF ausmassDR = graphics.MeasureString(testWort + " ", gFont, PointF.Empty, new StringFormat(StringFormatFlags.MeasureTrailingSpaces));
                     // A word is drawn only if it ends before the right edge (Breite plus the left
                     // margin). Otherwise the line wraps and the same word is tried again.
                     if ((X + (int)ausmassDR.Width) < (Breite + printOptions.rand_links))
@@ -513,6 +514,9 @@ namespace LORRATEC
             {
                 printOptions.drucker = printDialog1.PrinterSettings.PrinterName;
                 PrepareToPrint(printDialog1.PrinterSettings.PrinterName);
+                // A preview before leaves its print controller on the document; the standard one
+                // sends the pages to the printer.
+                printDocument1.PrintController = new StandardPrintController();
                 // Print errors are shown to the user instead of ending the program.
                 try { printDocument1.Print(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -1266,6 +1270,13 @@ namespace LORRATEC
             {
                 Roomgroup gruppe = Roomgroup.Open(openFileDialog1.FileName, actualGame.Settings);
                 if (gruppe == null) return;
+                if (actualGame.Map.Roomgroups.Find(g => g.Name == gruppe.Name) != null)
+                {
+                    // FromXML hat den Namen schon ans Ende der Liste gesetzt.
+                    cbGroupList.Items.RemoveAt(cbGroupList.Items.Count - 1);
+                    MessageBox.Show(Language.messages_N_items["msgIllegalGroupName"]);
+                    return;
+                }
                 actualGame.Map.Roomgroups.Add(gruppe);
                 cbGroupList.Text = gruppe.Name;
                 mapPictureBox.Refresh();

@@ -404,6 +404,7 @@ namespace LORRATEC
             Language.setLanguage(sfGroesse);
             Language.setLanguage(CreateSymbolFormular);
             Language.setLanguage(printOptions);
+            printOptions.Fill_cbFormat_items_selectedLanguage();
             Language.setLanguage(InfoFormular);
             Fill_cbRoomType_items_selectedLanguage();
 		}

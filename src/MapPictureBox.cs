@@ -149,11 +149,12 @@ namespace LORRATEC
                         LORRATECStats.chosenObject = null;
                     }
                 }
-                else if (e.Button.ToString() == "Right")
+                // Mono reports a right press while the left button is held as "Left, Right".
+                else if ((e.Button & MouseButtons.Right) != 0)
                 {
                     if (LORRATECStats.dragging)
                     {
-                        if (e.Button.ToString() == "Right")
+                        if ((e.Button & MouseButtons.Right) != 0)
                         {
                             FO_Rotatable tempRotatable = LORRATECStats.chosenObject as FO_Rotatable;
                             if (tempRotatable != null)

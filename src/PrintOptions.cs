@@ -32,6 +32,20 @@ namespace LORRATEC
             cbFormat.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// Die Einträge hängen von der Sprache ab; nach jedem Sprachwechsel neu gefüllt, das
+        /// gewählte Format bleibt.
+        /// </summary>
+        public void Fill_cbFormat_items_selectedLanguage()
+        {
+            int format = cbFormat.SelectedIndex;
+            cbFormat.Items.Clear();
+            cbFormat.Items.Add(Language.messages_N_items["ddtextFormatPortrait"]);
+            cbFormat.Items.Add(Language.messages_N_items["ddtextFormatLandscapeHalf"]);
+            cbFormat.Items.Add(Language.messages_N_items["ddtextFormatBooklet"]);
+            cbFormat.SelectedIndex = format;
+        }
+
         private void PrintOptions_VisibleChanged(object sender, EventArgs e)
         {
             if (!Visible) return;
@@ -79,9 +93,14 @@ namespace LORRATEC
         private void BDrucken_Click(object sender, EventArgs e)
         {
             GetPages();
-            pdPages.PrinterSettings.PrinterName = tbDrucker.Text;
-            // Druckfehler werden gemeldet statt das Programm zu beenden.
-            try { pdPages.Print(); }
+            // Eine Vorschau lässt ihren PrintController am Dokument; der Standard druckt wieder.
+            pdPages.PrintController = new StandardPrintController();
+            // Druckfehler, auch ein unbekannter Drucker, werden gemeldet statt das Programm zu beenden.
+            try
+            {
+                pdPages.PrinterSettings.PrinterName = tbDrucker.Text;
+                pdPages.Print();
+            }
             catch (Exception ex) { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 

@@ -61,6 +61,25 @@ namespace LORRATEC.Tests
             Assert.All(pages, p => Assert.Equal(new Size(width, height), p.Size));
         }
 
+        [Fact]
+        public void PrintAfterAPreviewGoesToThePrinterNotIntoThePreview()
+        {
+            PrintOptions options = new PrintOptions { printFantasyGame = true, actualGame = AdventureWithRemarks("Die Gruft", 2) };
+            // Shown, the dialog takes its paper size.
+            options.Show();
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((System.Windows.Forms.TextBox)typeof(PrintOptions).GetField("tbDrucker", flags).GetValue(options)).Text = new PrinterSettings().PrinterName;
+            PrintDocument document = (PrintDocument)typeof(PrintOptions).GetField("pdPages", flags).GetValue(options);
+            // Under Mono the preview dialog leaves its controller on the document.
+            PreviewPrintController preview = new PreviewPrintController();
+            document.PrintController = preview;
+
+            typeof(PrintOptions).GetMethod("BDrucken_Click", flags).Invoke(options, new object[] { null, EventArgs.Empty });
+            options.Close();
+
+            Assert.Empty(preview.GetPreviewPageInfo());
+        }
+
         /// <summary>
         /// Needs a printer queue (Mono reads the paper size only from an installed printer);
         /// .ci/run sets up a dummy one.

@@ -14,7 +14,7 @@ namespace LORRATEC.Tests
 
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
 
-        static MainForm NewMainForm()
+        internal static MainForm NewMainForm()
         {
             LORRATECStats.gesichert = true;
             LORRATECStats.Programmpfad = AppDomain.CurrentDomain.BaseDirectory;

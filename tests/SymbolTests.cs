@@ -107,6 +107,23 @@ namespace LORRATEC.Tests
             Assert.Equal(new Point(2, 1), kopie.Groesse);
         }
 
+        [Fact]
+        public void RightPressWhileDraggingTurnsTheSymbol()
+        {
+            MainForm form = RoomTests.NewMainForm();
+            MapPictureBox box = (MapPictureBox)form.GetType().GetField("mapPictureBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            FO_Symbol symbol = new FO_Symbol(SymbolMitEditor(NeuerOrdner(), "Tisch"), new Point(0, 0), box.Game.Settings);
+            LORRATECStats.chosenObject = symbol;
+            box.PrepareForDragging(new Point(0, 0));
+
+            // Mono meldet den rechten Knopf bei gehaltenem linken als "Left, Right".
+            typeof(MapPictureBox).GetMethod("MPB_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box, new MouseEventArgs(MouseButtons.Left | MouseButtons.Right, 1, 100, 100, 0) });
+            LORRATECStats.dragging = false;
+            LORRATECStats.chosenObject = null;
+
+            Assert.Equal(new Point(1, 2), symbol.Groesse);
+        }
+
         private static int[] Pixels(Bitmap bitmap)
         {
             int[] p = new int[bitmap.Width * bitmap.Height];
