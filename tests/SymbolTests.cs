@@ -111,7 +111,7 @@ namespace LORRATEC.Tests
         public void RightPressWhileDraggingTurnsTheSymbol()
         {
             MainForm form = RoomTests.NewMainForm();
-            MapPictureBox box = (MapPictureBox)form.GetType().GetField("mapPictureBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            MapPictureBox box = (MapPictureBox)MapTabTests.Get(form, "mapPictureBox");
             FO_Symbol symbol = new FO_Symbol(SymbolMitEditor(NeuerOrdner(), "Tisch"), new Point(0, 0), box.Game.Settings);
             LORRATECStats.chosenObject = symbol;
             box.PrepareForDragging(new Point(0, 0));
