@@ -177,99 +177,113 @@ namespace LORRATEC
       // adventure.
       progressForm = new ProgressForm("Bilder werden erstellt ...", 5 + fantasyGames.Count);
       progressForm.Show();
-
-      List<Bitmap> pages = new List<Bitmap>();
-
-      // schutzumschlag
-      Bitmap tempPage = GetCover();
-      Bitmap page = new Bitmap(tempPage.Width, tempPage.Height);
-      Graphics graphics = Graphics.FromImage((Image)page);
-      graphics.DrawImage(tempPage, 0, 0);
-
-      // The cover is redrawn into a new bitmap before it is rotated.
-      if (Format > 0)
+      try
       {
-        page = new Bitmap(RotateScaledBitmap(page));
-      }
+        List<Bitmap> pages = new List<Bitmap>();
 
-      pages.Add(page);
-      progressForm.StepProgress();
+        // schutzumschlag
+        Bitmap tempPage = GetCover();
+        Bitmap page = new Bitmap(tempPage.Width, tempPage.Height);
+        Graphics graphics = Graphics.FromImage((Image)page);
+        graphics.DrawImage(tempPage, 0, 0);
+        graphics.Dispose();
+        tempPage.Dispose();
 
-      //vorwort
-      if (Format == 2)
-      {
-        // With even set to false, a blank page is inserted whenever the count is odd, so the next
-        // section starts at an even index.
-        FillToFit(pages,2, false);
-      }
+        // The cover is redrawn into a new bitmap before it is rotated.
+        if (Format > 0)
+        {
+          tempPage = page;
+          page = RotateScaledBitmap(tempPage);
+          tempPage.Dispose();
+        }
 
-      GetStoryPages(StandardFontSize, Borders, pages, Format, remarks, "Helvetica");
-      progressForm.StepProgress();
+        pages.Add(page);
+        progressForm.StepProgress();
 
-      //Prolog
-      if (Format == 2)
-      {
-        FillToFit(pages, 2, false);
-      }
-
-      GetStoryPages(StandardFontSize, Borders, pages, Format, prologue);
-      progressForm.StepProgress();
-
-      //Abenteuer
-
-      foreach (FantasyGame fantasyGame in fantasyGames)
-      {
+        //vorwort
         if (Format == 2)
         {
-          // With even set to true, blanks are added until the count is one less than a multiple of
-          // 2.
-          FillToFit(pages, 2, true);
+          // With even set to false, a blank page is inserted whenever the count is odd, so the next
+          // section starts at an even index.
+          FillToFit(pages,2, false);
         }
 
-        List<Bitmap> gamePages = fantasyGame.GetPageBitmaps((float)StandardFontSize, Borders, Format);
-
-        foreach (Bitmap gamePage in gamePages)
-        {
-          pages.Add(gamePage);
-        }
-
+        GetStoryPages(StandardFontSize, Borders, pages, Format, remarks, "Helvetica");
         progressForm.StepProgress();
+
+        //Prolog
+        if (Format == 2)
+        {
+          FillToFit(pages, 2, false);
+        }
+
+        GetStoryPages(StandardFontSize, Borders, pages, Format, prologue);
+        progressForm.StepProgress();
+
+        //Abenteuer
+
+        foreach (FantasyGame fantasyGame in fantasyGames)
+        {
+          if (Format == 2)
+          {
+            // With even set to true, blanks are added until the count is one less than a multiple of
+            // 2.
+            FillToFit(pages, 2, true);
+          }
+
+          List<Bitmap> gamePages = fantasyGame.GetPageBitmaps((float)StandardFontSize, Borders, Format);
+
+          foreach (Bitmap gamePage in gamePages)
+          {
+            pages.Add(gamePage);
+          }
+
+          progressForm.StepProgress();
+        }
+
+        //Epilog
+        GetStoryPages(StandardFontSize, Borders, pages, Format, epilogue);
+        progressForm.StepProgress();
+
+        if (Format == 2)
+        {
+          // Pads with blanks so that, with the back page added next, the total is a multiple of 4,
+          // which the imposition needs.
+          FillToFit(pages,4);
+        }
+
+        // hinteres cover
+        Bitmap lastPage = GetBackPage(StandardFontSize, Borders, pages, Format);
+        page = new Bitmap(lastPage.Width, lastPage.Height);
+        graphics = Graphics.FromImage((Image)page);
+        graphics.DrawImage(lastPage, 0, 0);
+        graphics.Dispose();
+        lastPage.Dispose();
+
+        if (Format > 0)
+        {
+          tempPage = page;
+          page = RotateScaledBitmap(tempPage);
+          tempPage.Dispose();
+        }
+
+        pages.Add(page);
+        progressForm.StepProgress();
+
+        if (Format == 2)
+        {
+          // The imposition empties the padded list. Pages left over beyond a multiple of 4 are
+          // dropped.
+          pages = new List<Bitmap>(ArrangePagesForBooklet(pages));
+        }
+
+        return pages;
       }
-
-      //Epilog
-      GetStoryPages(StandardFontSize, Borders, pages, Format, epilogue);
-      progressForm.StepProgress();
-
-      if (Format == 2)
+      finally
       {
-        // Pads with blanks so that, with the back page added next, the total is a multiple of 4,
-        // which the imposition needs.
-        FillToFit(pages,4);
+        // The progress window also closes when a page fails to render.
+        progressForm.Close();
       }
-
-      // hinteres cover
-      Bitmap lastPage = GetBackPage(StandardFontSize, Borders, pages, Format);
-      page = new Bitmap(lastPage.Width, lastPage.Height);
-      graphics = Graphics.FromImage((Image)page);
-      graphics.DrawImage(lastPage, 0, 0);
-
-      if (Format > 0)
-      {
-        page = new Bitmap(RotateScaledBitmap(page));
-      }
-
-      pages.Add(page);
-      progressForm.StepProgress();
-
-      if (Format == 2)
-      {
-        // The imposition empties the padded list. Pages left over beyond a multiple of 4 are
-        // dropped.
-        pages = new List<Bitmap>(ArrangePagesForBooklet(pages));
-      }
-
-      progressForm.Close();
-      return pages;
     }
 
     /// <summary>
@@ -287,18 +301,24 @@ namespace LORRATEC
         Bitmap tempPage = new Bitmap(2480, 3505);
         Graphics graphics = Graphics.FromImage((Image)tempPage);
         graphics.DrawImage(pages[pages.Count - 1], 0, 0);
+        pages[pages.Count - 1].Dispose();
         pages.RemoveAt(pages.Count - 1);
         // The lower half starts at 1752, which matches the height of the rotated halves.
         graphics.DrawImage(pages[0], 0, 1752);
+        pages[0].Dispose();
         pages.RemoveAt(0);
+        graphics.Dispose();
         lastPages.Add(tempPage);
 
         tempPage = new Bitmap(2480, 3505);
         graphics = Graphics.FromImage((Image)tempPage);
         graphics.DrawImage(pages[0], 0, 0);
+        pages[0].Dispose();
         pages.RemoveAt(0);
         graphics.DrawImage(pages[pages.Count - 1], 0, 1752);
+        pages[pages.Count - 1].Dispose();
         pages.RemoveAt(pages.Count - 1);
+        graphics.Dispose();
         lastPages.Add(tempPage);
       }
 
@@ -329,6 +349,7 @@ namespace LORRATEC
       Graphics graphics = Graphics.FromImage((Image)page);
 
       graphics.Clear(Color.White);
+      graphics.Dispose();
       pages.Add(page);
     }
 
@@ -352,6 +373,7 @@ namespace LORRATEC
 
       font = new Font("Caslon Antique", (float)((int)((double)StandardFontSize * 1)));
       graphics.DrawString("Created with Fantasy Game Quest Creator (https://www.quest-creator.example)", font, brush, (PointF)new Point(x, y2));
+      graphics.Dispose();
       return page;
     }
 
@@ -377,9 +399,12 @@ namespace LORRATEC
         graphics.Clear(Color.White);
 
         TextToPrint = TextToBitmap.PrintParagraphs(TextToPrint, StandardFontSize, graphics, Borders, nextPage.Size, fontName);
+        graphics.Dispose();
         if (Format > 0)
         {
-          nextPage = new Bitmap(RotateScaledBitmap(nextPage));
+          Bitmap unrotated = nextPage;
+          nextPage = RotateScaledBitmap(unrotated);
+          unrotated.Dispose();
         }
 
         pages.Add(nextPage);
@@ -395,6 +420,7 @@ namespace LORRATEC
 
       Graphics gr = Graphics.FromImage(newBitmap);
       gr.DrawImage(bitmap, 0, 0, 1752, 2480);
+      gr.Dispose();
       newBitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
       return newBitmap;
     }
@@ -439,8 +465,7 @@ namespace LORRATEC
         graphics.DrawString(campaignTitle[0], font, brush, new Point(x, y));
       }
 
-      // The main title is drawn only when it has more than one character.
-      if (!(campaignTitle[1] == null) && campaignTitle[1].Length > 1)
+      if (!(campaignTitle[1] == null) && campaignTitle[1].Length > 0)
       { 
         font = new Font("Caslon Antique", 150);
 
@@ -452,6 +477,7 @@ namespace LORRATEC
         graphics.DrawString(campaignTitle[1], font, brush, new Point(x, y));
       }
 
+      graphics.Dispose();
       return bitmap;
     }
 
@@ -471,7 +497,14 @@ namespace LORRATEC
 
     public void SetBitmap(string FileName)
     {
-      TitleBitmap = new Bitmap(FileName);
+      // A copy of the file's image, so that the file is not kept locked; the previous image is
+      // released.
+      Bitmap previous = TitleBitmap;
+      using (Bitmap file = new Bitmap(FileName))
+      {
+        TitleBitmap = new Bitmap(file);
+      }
+      previous.Dispose();
       TitleBitmapFileName = FileName;
     }
 

@@ -177,6 +177,9 @@ namespace LORRATEC
             int top = (int)(PBCover.Height - original.Height * zoom) / 2;
             // Rounding up keeps the drawn image from falling a pixel short of the scaled size.
             graphics.DrawImage(original, new Rectangle(left, top, (int)Math.Ceiling(original.Width * zoom), (int)Math.Ceiling(original.Height * zoom)));
+            graphics.Dispose();
+            original.Dispose();
+            if (PBCover.Image != null) PBCover.Image.Dispose();
             PBCover.Image = cover;
         }
 

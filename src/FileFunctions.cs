@@ -26,8 +26,8 @@ namespace LORRATEC
             // order.
             System.Collections.ArrayList al = new System.Collections.ArrayList();
 
-            // Any unreadable or vanished folder anywhere in the tree aborts the whole search with
-            // null, not a partial list, so callers must check for null.
+            // An unreadable or vanished start folder gives null, so callers must check for null;
+            // such a subfolder is reported and left out.
             try
             {
                 foreach (string Datei in Directory.GetFiles(Pfad, Extension))
@@ -37,9 +37,8 @@ namespace LORRATEC
                 foreach (string Unterverzeichnis in Directory.GetDirectories(Pfad))
                 {
                     System.Collections.ArrayList al2 = GetFilesRecursive(Unterverzeichnis, Extension);
-                    // A null from a failing subfolder throws here from AddRange and is not caught
-                    // by the handlers below.
-                    al.AddRange(al2);
+                    if (al2 != null)
+                        al.AddRange(al2);
                 }
                 return al;
             }
@@ -316,11 +315,11 @@ namespace LORRATEC
         /// </summary>
         public static string GetPath(string filename, string Suchpfad)
         {
-            // A null result from an unreadable folder makes the loop below throw.
+            // An unreadable search path gives null; the symbol then counts as not found.
             System.Collections.ArrayList Dateien
                 = FileFunctions.GetFilesRecursive(Suchpfad, "*.fgs");
             string pathname = "";
-            for (int i = 0; i < Dateien.Count; i++)
+            for (int i = 0; Dateien != null && i < Dateien.Count; i++)
             {
                 if (Path.GetFileName((Dateien[i]).ToString()) == filename)
                 {

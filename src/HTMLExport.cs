@@ -18,9 +18,14 @@ namespace LORRATEC
         public static void ExportAdventureToHTML(FantasyGame game, string filename, string previous="", string next="")
         {
             XmlWriter w = HTMLExport.StartDocument(filename);
-
-            HTMLExport.WriteHTML(w, game, previous, next);
-            w.Close();
+            try
+            {
+                HTMLExport.WriteHTML(w, game, previous, next);
+            }
+            finally
+            {
+                w.Close();
+            }
         }
         #endregion
         #region Campaign exports

@@ -92,11 +92,11 @@ namespace LORRATEC
                 // Strips the 5-character "lang_" prefix and the 4-character ".xml" suffix. For
                 // example, "lang_en.xml" (length 11) gives Substring(5, 2) = "en".
                 string langcode = filename.Substring(5,filename.Length-9);
-                langDoc.Load(filename);
+                langDoc.Load(f);
                 root = langDoc.DocumentElement;
                 // Only a file whose first child element is named "language" is offered as a
                 // language. Other files are skipped silently.
-                XmlElement node = (XmlElement)root.FirstChild;
+                XmlElement node = (XmlElement)root.SelectSingleNode("*");
                 try
                 {
                     if (node.Name.Equals("language"))
@@ -122,7 +122,8 @@ namespace LORRATEC
         {
             try
             {
-                langDoc.Load(@"lang_" + LORRATECStats.language_code + ".xml");
+                // The file is looked up under the program path and its subfolders, as findLanguages does.
+                langDoc.Load((string)FileFunctions.GetFilesRecursive(LORRATECStats.Programmpfad, @"lang_" + LORRATECStats.language_code + ".xml")[0]);
             }
             catch
             {
@@ -131,7 +132,8 @@ namespace LORRATEC
                 langDoc.LoadXml(LORRATEC.Properties.Resources.lang_de);
             }
             root = langDoc.DocumentElement;
-            nodes = root.ChildNodes;
+            // Elements only, so comments between the entries are passed over.
+            nodes = root.SelectNodes("*");
             // The German defaults are filled in only once. After that, values are overwritten in
             // place, so a key missing from a later language file keeps the text of the previously
             // loaded language.

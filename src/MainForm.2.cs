@@ -624,13 +624,14 @@ namespace LORRATEC
             // Opening replaces the current adventure, so unsaved changes must be confirmed first.
             if (ContinueDeletingAdventure())
             {
-                InsertFileName_recentlyUsed(openFileDialog1.FileName);
                 cbGroupList.Items.Clear();
                 FantasyGame loadedGame = FantasyGame.LoadFromXmlFile(openFileDialog1.FileName, mapPictureBox);
 
-                // A load that returns null changes nothing further.
+                // A load that returns null changes nothing further: the file does not go into the
+                // recently used list, and the group list again shows the current adventure's groups.
                 if (loadedGame != null)
                 {
+                    InsertFileName_recentlyUsed(openFileDialog1.FileName);
                     actualGame = loadedGame;
                     actualGame.Map.Objects.ListObjectsInListBox(lbUsedTiles);
 
@@ -656,6 +657,12 @@ namespace LORRATEC
                     LORRATECStats.filePath = Path.GetFullPath(openFileDialog1.FileName);
                     SetGesichert(Path.GetFileName(openFileDialog1.FileName));
                     nudPixelsPerField.Value = (decimal)actualGame.Map.GetBackgroundPpf();
+                }
+                else
+                {
+                    cbGroupList.Items.Clear();
+                    for (int i = 1; i < actualGame.Map.Roomgroups.Count; i++)
+                        cbGroupList.Items.Add(actualGame.Map.Roomgroups[i].Name);
                 }
             }
             Cursor = Cursors.Arrow;

@@ -559,11 +559,11 @@ namespace LORRATEC
 
         private void CreateNewStandardGame(object sender, EventArgs e)
         {
-            // This is a relative path, so standard.fgm is looked up in the current working
-            // directory. Without it, the embedded original board is used.
-            if (File.Exists("standard.fgm"))
+            // standard.fgm is looked up in the program folder, where BSaveStandard_Click writes it.
+            // Without it, the embedded original board is used.
+            if (File.Exists(Path.Combine(LORRATECStats.Programmpfad, "standard.fgm")))
             {
-                LoadLayoutFromBytes(File.ReadAllBytes("standard.fgm"));
+                LoadLayoutFromBytes(File.ReadAllBytes(Path.Combine(LORRATECStats.Programmpfad, "standard.fgm")));
                 return;
             }
             MessageBox.Show("Keine nutzerdefinierte Map gefunden.\nLade statt dessen das Originalbrett.");

@@ -455,14 +455,21 @@ namespace LORRATEC
 
             ProgressForm progress = new ProgressForm();
             progress.Show();
-            Map map = new Map(game, settings) { mapPictureBox = mpb};
-            map.Roomgroups.LoadRoomLayout(document, progress);
-            map.SetBackground(bgImage);
-            map.Objects = ObjectGroup.LoadFromXmlDocument(document, settings, progress);
-            LoadColorsFromXmlDocument(document, map, progress);
-            progress.Close();
-            game.Settings = settings;
-            return map;
+            try
+            {
+                Map map = new Map(game, settings) { mapPictureBox = mpb};
+                map.Roomgroups.LoadRoomLayout(document, progress);
+                map.SetBackground(bgImage);
+                map.Objects = ObjectGroup.LoadFromXmlDocument(document, settings, progress);
+                LoadColorsFromXmlDocument(document, map, progress);
+                game.Settings = settings;
+                return map;
+            }
+            finally
+            {
+                // Also when the file fails to load.
+                progress.Close();
+            }
         }
 
         /// <summary>

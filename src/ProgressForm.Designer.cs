@@ -22,6 +22,8 @@ namespace LORRATEC
 
         public void StartProgress(int MaxValue)
         {
+            // A counting bar shows its value; the marquee style of the designer ignores it.
+            pbLoadAdventure.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
             pbLoadAdventure.Maximum = pbLoadAdventure.Width;
             this.MaxValue = MaxValue;
         }

@@ -261,8 +261,8 @@ namespace LORRATEC
                 doc.Load(new StringReader(groupInformation));
                 XmlElement root = doc.DocumentElement;
                 rg = new Roomgroup(root.GetAttribute("name"), settings);
-                // The name is added to the stats list before any room loads, so a failed load can
-                // still leave an entry there.
+                // The name is added to the stats list before any room loads; a failed load takes
+                // it out again.
                 LORRATECStats.RoomGroups.Items.Add(rg.Name);
                 for (int i = 0; i < root.ChildNodes.Count; i++)
                 {
@@ -275,6 +275,9 @@ namespace LORRATEC
             catch
             {
                 MessageBox.Show("Raumgruppe konnte nicht geladen werden.");
+                // A group that loaded only in part counts as not loaded.
+                if (rg != null) LORRATECStats.RoomGroups.Items.Remove(rg.Name);
+                rg = null;
             }
             return rg;
         }

@@ -196,10 +196,11 @@ namespace LORRATEC
                     {
 
                         // A new group is appended for every named group in the file, so loading
-                        // twice duplicates groups; FromXML can return null, which is then added
-                        // too.
+                        // twice duplicates groups; a group that FromXML could not load (null) is
+                        // left out.
                         Roomgroup newGrp = Roomgroup.FromXML(rg_nl.Item(cnt).OuterXml, settings);
-                        this.Add(newGrp);
+                        if (newGrp != null)
+                            this.Add(newGrp);
                     }
                     else
                     {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -108,6 +109,27 @@ namespace LORRATEC.Tests
         }
 
         [Fact]
+        public void FileThatIsNoAdventureKeepsTheCurrentOneAndStaysOutOfTheRecentList()
+        {
+            string file = TempFile(".fga");
+            File.WriteAllText(file, "<kein/>");
+            MainForm form = NewMainForm();
+            FantasyGame game = MakeAdventure();
+            typeof(MainForm).GetField("actualGame", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, game);
+            ComboBox groups = Field<ComboBox>(form, "cbGroupList");
+            groups.Items.Add("Keller");
+            Field<OpenFileDialog>(form, "openFileDialog1").FileName = file;
+            LORRATECStats.gesichert = true;
+
+            ClosingMessageBoxes(() => typeof(MainForm).GetMethod("OpenAdventureFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+
+            Assert.Same(game, Field<FantasyGame>(form, "actualGame"));
+            Assert.DoesNotContain(file, LORRATECStats.RecentlyUsedFiles);
+            Assert.Equal(new[] { "Keller" }, groups.Items.Cast<string>());
+            form.Dispose();
+        }
+
+        [Fact]
         public void ClipboardGetsTheMapPicture()
         {
             MainForm form = NewMainForm();
@@ -119,6 +141,18 @@ namespace LORRATEC.Tests
             // Mono's X11 clipboard tells that it holds an image but gives no image back.
             Assert.True(Clipboard.ContainsImage());
             form.Dispose();
+        }
+
+        /// <summary>
+        /// Eine Meldung, die action zeigt, schließt ein Timer, sobald sie offen ist.
+        /// </summary>
+        internal static void ClosingMessageBoxes(Action action)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            timer.Start();
+            action();
+            timer.Dispose();
         }
 
         private static MainForm NewMainForm()

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,8 +9,8 @@ namespace LORRATEC.Tests
 {
     public class LanguageTests
     {
-        // Language loads "lang_xx.xml" from the current folder and scans Programmpfad; the build
-        // copies the program's language files into the test output folder.
+        // Language finds "lang_xx.xml" under Programmpfad; the build copies the program's language
+        // files into the test output folder.
         private static void UseTestOutputFolder()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -56,6 +57,30 @@ namespace LORRATEC.Tests
 
             Assert.Equal(new[] { "Deutsch", "English" }, menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).OrderBy(t => t));
             Assert.Equal("en", Language.languages["English"]);
+        }
+
+        [Fact]
+        public void LanguageFileInASubfolderWithCommentsIsOfferedAndChosen()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Path.Combine(folder, "Sprachen"));
+            File.WriteAllText(Path.Combine(folder, "Sprachen", "lang_tt.xml"),
+                "<lang><!-- Test --><language name=\"Testisch\"/><!-- Menü --><item name=\"tsmiExit\" text=\"Raus\"/></lang>");
+            Environment.CurrentDirectory = Path.GetTempPath();
+            LORRATECStats.Programmpfad = folder;
+            Language.languages.Clear();
+            ToolStripMenuItem menu = new ToolStripMenuItem();
+
+            Language.findLanguages(menu, (s, e) => { });
+            LORRATECStats.language_code = Language.languages["Testisch"];
+            Language.changeLanguage();
+            ToolStripMenuItem exit = new ToolStripMenuItem { Name = "tsmiExit" };
+            Language.setLanguage(exit);
+
+            Assert.Equal("Raus", exit.Text);
+            UseTestOutputFolder();
+            LORRATECStats.language_code = "de";
+            Language.changeLanguage();
         }
     }
 }

@@ -75,7 +75,8 @@ namespace LORRATEC.Tests
             string oldPath = LORRATECStats.Programmpfad;
             try
             {
-                Environment.CurrentDirectory = dir;
+                // Gestartet aus einem anderen Ordner als dem Programmordner
+                Environment.CurrentDirectory = Path.GetTempPath();
                 LORRATECStats.Programmpfad = dir;
                 MainForm form = FormWithOriginalBoard();
                 ((NumericUpDown)Get(form, "nudSpielfeldBreite")).Value = 20;
@@ -87,7 +88,7 @@ namespace LORRATEC.Tests
                 LORRATECStats.gesichert = true;
                 Call(form, "NewOriginalBoard_Click", form, EventArgs.Empty);
                 LORRATECStats.gesichert = true;
-                Call(form, "CreateNewStandardGame", form, EventArgs.Empty);
+                AdventureFileTests.ClosingMessageBoxes(() => Call(form, "CreateNewStandardGame", form, EventArgs.Empty));
 
                 Assert.Equal(new Point(20, 19), Game(form).Settings.MapSize);
                 Assert.Equal(Color.Blue.ToArgb(), Game(form).Map.FieldColors[1, 1].ToArgb());
