@@ -48,6 +48,8 @@ namespace LORRATEC
             // SourceCopy overwrites the target pixels, alpha included, instead of blending them.
             g.CompositingMode = CompositingMode.SourceCopy;
             g.DrawImage(thumbnail, new Point(0, 0));
+            thumbnail.Dispose();
+            g.Dispose();
 
             return resultImage;
         }

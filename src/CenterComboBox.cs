@@ -25,13 +25,13 @@ namespace LORRATEC
         }
         public void FillWithNumbers(int start, int end, string selected)
         {
-            // Adds the fixed range 20 to 99, 80 items.
-            for (int i = 20; i < 100; i++ )
+            // Adds the numbers from start up to end - 1, e.g. 20 to 99 for (20, 100).
+            for (int i = start; i < end; i++ )
             {
                 this.Items.Add(i.ToString());
             }
          // With DropDownList, Text picks the item whose text matches, so selected should be one of
-         // "20" to "99".
+         // the numbers added.
          this.Text = selected;
         }
         private void cbxDesign_DrawItem(object sender, DrawItemEventArgs e)
@@ -48,7 +48,8 @@ namespace LORRATEC
                     fmt.LineAlignment = StringAlignment.Center;
                     fmt.Alignment = StringAlignment.Center;
 
-                    Brush fontbrush = new SolidBrush(comboBox.ForeColor);
+                    SolidBrush forebrush = new SolidBrush(comboBox.ForeColor);
+                    Brush fontbrush = forebrush;
                     if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                     {
                         // Selected rows use the highlight text colour to contrast with the
@@ -56,6 +57,8 @@ namespace LORRATEC
                         fontbrush = SystemBrushes.HighlightText;
                     }
                     e.Graphics.DrawString(comboBox.Items[e.Index].ToString(), comboBox.Font, fontbrush, e.Bounds, fmt);
+                    forebrush.Dispose();
+                    fmt.Dispose();
                 }
             }
         }

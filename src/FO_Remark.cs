@@ -73,6 +73,10 @@ namespace LORRATEC {
 			// height 20 gives (40 + 6 - 20) / 2 = 13.
 			int y = System.Convert.ToInt32((settings.GetFieldSize() + 3f * settings.GetLineWidth() -textArea.Height) / 2);
 			graphic.DrawString(text, font, brush2, new Point(x,y));
+			font.Dispose();
+			brush2.Dispose();
+			pen1.Dispose();
+			graphic.Dispose();
 			
 			return bitmap;
 		}

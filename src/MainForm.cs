@@ -748,6 +748,7 @@ namespace LORRATEC
                                     }
                                     g.DrawImage(thumbnail, new Point(nX, nY));
                                 }
+                                thumbnail.Dispose();
 
                                 // Item j and image i are both added only for matching symbols, so
                                 // they grow in step. The ImageIndex points at the slot that is

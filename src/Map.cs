@@ -115,9 +115,9 @@ namespace LORRATEC
 
         private void ClearMap(Bitmap gameMap)
         {
-            Graphics Spielfeld = Graphics.FromImage(gameMap);
-            SolidBrush myBrush = new SolidBrush(Color.White);
-            Spielfeld.FillRectangle(myBrush, 0, 0, gameMap.Width, gameMap.Height);
+            using (Graphics Spielfeld = Graphics.FromImage(gameMap))
+            using (SolidBrush myBrush = new SolidBrush(Color.White))
+                Spielfeld.FillRectangle(myBrush, 0, 0, gameMap.Width, gameMap.Height);
         }
 
         /// <summary>
@@ -140,6 +140,7 @@ namespace LORRATEC
                 // picture is centred horizontally and its top gap equals that horizontal gap.
                 int bgOffset = (GameMap.Width - transparentImage.Width) / 2;
                 Spielfeld.DrawImage(transparentImage, new Point(bgOffset, bgOffset));
+                transparentImage.Dispose();
             }
 
             SolidBrush myBrush = new SolidBrush(Color.Silver);
@@ -176,6 +177,9 @@ namespace LORRATEC
                     }
                 }
             }
+            Stift.Dispose();
+            myBrush.Dispose();
+            Spielfeld.Dispose();
         }
 
         private void DrawBorder(Bitmap GameMap, Graphics Spielplan, SolidBrush myBrush, Pen Stift)
@@ -203,7 +207,9 @@ namespace LORRATEC
             // leave room for the Fixed3D border.
             Size groesse = (Size) this.game.Settings.GetPlanBitmapSize();
             Target.Size = new Size(groesse.Width + 4, groesse.Height + 4);
+            Image oldImage = Target.Image;
             Target.Image = getPlanBitmap();
+            oldImage?.Dispose();
         }
 
         public Bitmap getPlanBitmap()

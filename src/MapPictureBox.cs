@@ -110,13 +110,12 @@ namespace LORRATEC
         {
             int newX = e.X;
             int newY = e.Y;
-            // The hit test runs before any button is examined, and everything below requires a hit
-            // and a mainForm. This means the field-colouring branch under XButton1 can never run
-            // from here. While dragging, the dragged object (perhaps a symbol from the list, not yet
-            // on the map) stays chosen.
+            // The hit test runs before any button is examined, and everything below requires a
+            // mainForm and a hit, or XButton1, whose branch colours an empty field. While dragging,
+            // the dragged object (perhaps a symbol from the list, not yet on the map) stays chosen.
             if (!LORRATECStats.dragging)
                 LORRATECStats.chosenObject = this.Game.Map.GetObjectAtPos(newX, newY);
-            if (LORRATECStats.chosenObject != null && this.mainForm != null)
+            if ((LORRATECStats.chosenObject != null || e.Button.ToString() == "XButton1") && this.mainForm != null)
             {
                 if (e.Button.ToString() == "Left")
                 {
@@ -169,9 +168,11 @@ namespace LORRATEC
                                 // Rotating during a drag redraws only the moving symbol over the
                                 // saved snapshot and returns early, so the context menu does not
                                 // open.
+                                Image oldImage = this.Image;
                                 this.Image = (Image) LORRATECStats.FieldAsBackground.Clone();
-                                Graphics g = Graphics.FromImage(this.Image);
-                                g.DrawImage(tempRotatable.shown_Graphics, tempRotatable.Position);
+                                oldImage?.Dispose();
+                                using (Graphics g = Graphics.FromImage(this.Image))
+                                    g.DrawImage(tempRotatable.shown_Graphics, tempRotatable.Position);
                                 LORRATECStats.painting = false;
                                 this.mainForm.UnsetGesichert(LORRATECStats.fileName);
                                 return;
@@ -226,10 +227,8 @@ namespace LORRATEC
                     Point temp = this.Game.Settings.Field(new Point(newX, newY));
                     if (temp.X >= 0 && temp.Y >= 0 &&
                         temp.X < this.Game.Settings.MapSize.X && temp.Y < this.Game.Settings.MapSize.Y &&
-                        this.Game.Map.FieldColors[temp.X, temp.Y] != LORRATECStats.SymbolColor)
+                        this.Game.Map.FieldColors[temp.X, temp.Y] != LORRATECStats.RoomColorButton.BackColor)
                     {
-                        // The equality check compares against SymbolColor, but the field is
-                        // painted with RoomColorButton's colour.
                         this.Game.Map.FieldColors[temp.X, temp.Y] = LORRATECStats.RoomColorButton.BackColor;
                         Refresh();
                     }
@@ -249,8 +248,9 @@ namespace LORRATEC
             else
             {
                 FO_Rotatable TempObject = LORRATECStats.chosenObject as FO_Rotatable;
-                // Uses an 'as' cast; a chosen object that is not rotatable gives null here.
-                TempObject.Color = LORRATECStats.SymbolColor;
+                // A chosen remark or text has no colour and stays as it is.
+                if (TempObject != null)
+                    TempObject.Color = LORRATECStats.SymbolColor;
                 Refresh();
             }
         }
@@ -264,10 +264,11 @@ namespace LORRATEC
             if (LORRATECStats.dragging)
             {
                 LORRATECStats.painting = true;
+                Image oldImage = this.Image;
                 this.Image = (Image)LORRATECStats.FieldAsBackground.Clone();
-                Graphics g = Graphics.FromImage(this.Image);
-
-                g.DrawImage(LORRATECStats.chosenObject.shown_Graphics, LORRATECStats.chosenObject.Position);
+                oldImage?.Dispose();
+                using (Graphics g = Graphics.FromImage(this.Image))
+                    g.DrawImage(LORRATECStats.chosenObject.shown_Graphics, LORRATECStats.chosenObject.Position);
                 LORRATECStats.painting = false;
                 if (mainForm != null)
                 {
@@ -388,6 +389,7 @@ namespace LORRATEC
             if (LORRATECStats.dragging)
             {
                 LORRATECStats.dragging = false;
+                LORRATECStats.FieldAsBackground?.Dispose();
                 LORRATECStats.FieldAsBackground = null;
                 AfterObjectAction();
             }

@@ -30,11 +30,11 @@ namespace LORRATEC
         }
 
         /// <summary>
-        /// The start and end parameters are ignored; the list always holds 20 to 99.
+        /// Adds the numbers from start up to end - 1.
         /// </summary>
         public void FillWithNumbers(int start, int end, string selected)
         {
-            for (int i = 20; i < 100; i++)
+            for (int i = start; i < end; i++)
             {
                 Items.Add(i.ToString());
             }
@@ -55,7 +55,8 @@ namespace LORRATEC
                 StringFormat strFmt = new StringFormat();
                 strFmt.LineAlignment = StringAlignment.Center;
                 strFmt.Alignment = StringAlignment.Center;
-                Brush fontBrush = new SolidBrush(senderComboBox.ForeColor);
+                SolidBrush foreBrush = new SolidBrush(senderComboBox.ForeColor);
+                Brush fontBrush = foreBrush;
 
                 // When an item is selected
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
@@ -65,6 +66,8 @@ namespace LORRATEC
                     fontBrush = SystemBrushes.HighlightText;
                 }
                 e.Graphics.DrawString(senderComboBox.Items[e.Index].ToString(), senderComboBox.Font, fontBrush, e.Bounds, strFmt);
+                foreBrush.Dispose();
+                strFmt.Dispose();
             }
         }
 

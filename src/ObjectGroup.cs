@@ -26,6 +26,7 @@ namespace LORRATEC
 		public void Clear()
 		{
 			FieldObjects.Clear();
+			ObjectList.Clear();
 		}
         public bool MoveNext()
         {

@@ -43,10 +43,11 @@ namespace LORRATEC
             
             Point position=Control.MousePosition;
             // Shifts the dialog left or up by its own size when it would extend past the map
-            // control's right or bottom edge. The mouse position is in screen coordinates while
-            // the limits are the control's size.
-            if (position.X+RemText.Width>owner.Width) { position.X-=RemText.Width;}
-            if (position.Y+RemText.Height>owner.Height) { position.Y-=RemText.Height;}
+            // control's right or bottom edge. The check uses the mouse position in the control's
+            // coordinates, the dialog is placed in screen coordinates.
+            Point inMap=owner.PointToClient(position);
+            if (inMap.X+RemText.Width>owner.Width) { position.X-=RemText.Width;}
+            if (inMap.Y+RemText.Height>owner.Height) { position.Y-=RemText.Height;}
             
             RemText.Location=position;
             RemText.tbRemark.Text=((FO_Remark)Object).Erklaerung;

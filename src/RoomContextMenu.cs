@@ -402,10 +402,12 @@ namespace LORRATEC
       int alphavalue = ((FO_Room)Object).Color.A;
       // Maps alpha 0..255 onto the slider's 0..100, inverted so that 0 means opaque. For example,
       // alpha 255 gives 100 - 100 = 0, alpha 0 gives 100, and alpha 128 gives 100 - 50 = 50.
-      // Rounding keeps the alpha that trackBarValueChanged writes back when the menu opens.
       int value = 100 - (int)Math.Round(100.0f * ((float)alphavalue / 255.0f));
       // The computed value always falls within 0..100, so it fits the slider's Maximum of 100.
+      // The handler is detached meanwhile, so opening the menu writes no alpha back to the room.
+      tbmiTransparency.trackBar.ValueChanged -= trackBarValueChanged;
       tbmiTransparency.trackBar.Value = value;
+      tbmiTransparency.trackBar.ValueChanged += trackBarValueChanged;
       // Uses the same 255 - alpha scale as the slider handler, so the caption matches whichever
       // path set it last.
       tsmiTransparency.Text = Language.getItemCaption("tsmiTransparency") + " " + (255 - alphavalue).ToString();
@@ -432,6 +434,8 @@ namespace LORRATEC
       Graphics brush = Graphics.FromImage(color);
       SolidBrush uebergabe = new SolidBrush(LORRATECStats.BorderColorButton.BackColor);
       brush.FillRectangle(uebergabe, 0, 0, 10, 10);
+      brush.Dispose();
+      tsmiSetBorderColor.Image?.Dispose();
       tsmiSetBorderColor.Image = color;
 
       Bitmap color2 = new Bitmap(10, 10);
@@ -440,6 +444,9 @@ namespace LORRATEC
       // the first swatch keeps the button colour.
       uebergabe.Color = ((FO_Room)Object).BorderColor;
       brush2.FillRectangle(uebergabe, 0, 0, 10, 10);
+      brush2.Dispose();
+      uebergabe.Dispose();
+      tsmiGetBorderColor.Image?.Dispose();
       tsmiGetBorderColor.Image = color2;
     }
     public void trackBarValueChanged(Object Sender, EventArgs e)

@@ -191,6 +191,8 @@ namespace LORRATEC
 
             SolidBrush myBrush = new SolidBrush(c);
             g.FillRectangle(myBrush, 0, 0, 10, 10);
+            g.Dispose();
+            tsmiSetColor.Image?.Dispose();
             tsmiSetColor.Image = b;
 
             Bitmap b2 = new Bitmap(10, 10);
@@ -199,6 +201,9 @@ namespace LORRATEC
             // The same brush is reused with its colour switched to the object's colour.
             myBrush.Color = ((FO_Rotatable)Object).Color;
             g2.FillRectangle(myBrush, 0, 0, 10, 10);
+            g2.Dispose();
+            myBrush.Dispose();
+            tsmiGetColor.Image?.Dispose();
             tsmiGetColor.Image = b2;
         }
 

@@ -111,6 +111,41 @@ namespace LORRATEC.Tests
         }
 
         [Fact]
+        public void ExtraButtonColoursAnEmptyField()
+        {
+            MainForm form = NewMainForm();
+            MapPictureBox box = (MapPictureBox)Get(form, "mapPictureBox");
+            LORRATECStats.SymbolColor = Color.Blue;
+            LORRATECStats.FixColors = false;
+            float eff = box.Game.Settings.GetEffFieldSize();
+            int x = (int)(box.Game.Settings.GetLeftAdjustment() + 0.5f * eff), y = (int)(box.Game.Settings.GetTopAdjustment() + 0.5f * eff);
+
+            Call(box, "MPB_MouseDown", box, new MouseEventArgs(MouseButtons.XButton1, 1, x, y, 0));
+
+            Assert.Equal(Color.Blue.ToArgb(), box.Game.Map.FieldColors[0, 0].ToArgb());
+        }
+
+        [Fact]
+        public void DraggingARemarkFreesEachPictureAndIgnoresC()
+        {
+            MainForm form = NewMainForm();
+            MapPictureBox box = (MapPictureBox)Get(form, "mapPictureBox");
+            FO_Remark remark = new FO_Remark("A", new Point(0, 0), box.Game.Settings);
+            box.Game.Map.AddRemark(remark);
+            Point position = remark.Position;
+            Call(box, "MPB_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, position.X + 5, position.Y + 5, 0));
+            Image before = box.Image;
+
+            Call(box, "MPB_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 0, position.X + 40, position.Y + 40, 0));
+            Exception colour = Record.Exception(() => box.ColorRoomOrField());
+            Call(box, "MPB_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, position.X + 40, position.Y + 40, 0));
+
+            Assert.Null(colour);
+            Assert.Throws<ArgumentException>(() => before.Width);
+            Assert.NotEqual(position, remark.Position);
+        }
+
+        [Fact]
         public void AFixedRoomStaysDrawnWhenClicked()
         {
             MainForm form = NewMainForm();

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -122,6 +123,22 @@ namespace LORRATEC.Tests
             LORRATECStats.chosenObject = null;
 
             Assert.Equal(new Point(1, 2), symbol.Groesse);
+        }
+
+        [Fact]
+        public void ClearedGroupCountsSymbolsAfresh()
+        {
+            FO_Symbol symbol = new FO_Symbol(SymbolMitEditor(NeuerOrdner(), "Tisch"), new Point(0, 0), new FantasyGameSettings(new Point(26, 19)));
+            ObjectGroup group = new ObjectGroup();
+            group.Add(symbol);
+            group.Add(new FO_Symbol(symbol));
+            ListBox lb = new ListBox();
+
+            group.Clear();
+            group.Add(symbol);
+            group.ListObjectsInListBox(lb);
+
+            Assert.Equal(new object[] { "Tisch 1" }, lb.Items.Cast<object>().ToArray());
         }
 
         private static int[] Pixels(Bitmap bitmap)
