@@ -236,6 +236,8 @@ namespace LORRATEC
                 printFont = new Font("Gaze", 0.86f * schriftgroesse * schriftfaktor, FontStyle.Regular);
                 ArrayList Drucklinien = GetLines(actualGame.Descriptions.Introduction, new Point(breite - 30, (int)(120 * faktor)), printFont, e.Graphics);
                 PrintLines_centered(Drucklinien, (int)Math.Round(titelOben + 23f * schriftfaktor), (int)(440 * faktor), e.Graphics, printFont, Color.Black);
+                printFont.Dispose();
+                brush.Dispose();
                 oben += (int)(faktor * 440 + 90 * faktor);
                 pergamentGedruckt = true;
                 pergamentOnPage = Seitenzahl;
@@ -249,8 +251,8 @@ namespace LORRATEC
             //Folgeseiten und Bemerkungen
             if (Seitenzahl > pergamentOnPage) { textbreite = papierFormat.X - newMargins.Left - newMargins.Right; }
             // Each entry is printed in turn. When PrintText_left returns -1, the unprinted rest
-            // replaces the entry and another page is requested. On the last entry the rest is
-            // dropped instead.
+            // replaces the entry and another page is requested. Only when nothing is left of the
+            // last entry is no page added.
             while (StringsToPrint.Count > 0)
             {
                 string teil = StringsToPrint[0].ToString();
@@ -263,10 +265,12 @@ namespace LORRATEC
                 }
                 else
                 {
-                    if (StringsToPrint.Count > 1) { StringsToPrint[0] = teil; Seitenzahl++; e.HasMorePages = true; break; }
+                    if (StringsToPrint.Count > 1 || teil != "") { StringsToPrint[0] = teil; Seitenzahl++; e.HasMorePages = true; break; }
                     StringsToPrint.RemoveAt(0);
                 }
             }
+            printFont.Dispose();
+            boldFont.Dispose();
             actualGame.Settings.Zoom = oldZoom;
         }
 
@@ -288,6 +292,7 @@ namespace LORRATEC
             // The end position uses the last measured line height. It returns -1 once the lines
             // exceed maxHoehe.
             int endGes = (int)(Lines.Count * Ausmass.Height) + top;
+            anStift.Dispose();
             if (endGes < maxHoehe + top) { return (endGes); } else { return (-1); }
         }
         /// <summary>
@@ -329,7 +334,7 @@ namespace LORRATEC
                 string testWort = DrList[0].ToString();
                 if (!(testWort.Equals("")))
                 {
-                    if (DrList[0].Equals("§")){ X = TopLeft.X; Y += Zeilenhoehe + 2; DrList.RemoveAt(0); continue; }
+                    if (DrList[0].Equals("§")){ X = TopLeft.X; Y += Zeilenhoehe + 2; DrList.RemoveAt(0); if (Y > BreiteMax) { update = true; break; } continue; }
                     // "*" and "_" are switches, not text. Their state lives in fields, so it
                     // carries over between entries and pages until PrepareToPrint resets it.
                     if (DrList[0].Equals("*")) { fett = !fett; DrList.RemoveAt(0); continue; }
@@ -355,14 +360,16 @@ namespace LORRATEC
                                 Pen aStift = new Pen(anStift, 2);
                                 ausmass = graphics.MeasureString(words[i] + " ", aFont);
                                 graphics.DrawRectangle(aStift, new Rectangle(X - 1, Y - 1, (int)ausmass.Width + 8, Zeilenhoehe + 2));
+                                aStift.Dispose();
                                 graphics.DrawString(words[i], aFont, anStift, new PointF(X + 2, Y + y + 1));
                                 X += (int)ausmass.Width + 8;
                             }
                             DrList.RemoveAt(0);
                             X += 8;
+                            aFont.Dispose();
                             continue;
                         }
-                        else { update = true; break; }
+                        else { aFont.Dispose(); update = true; break; }
                     }
                     // A word like [3,5] draws one row of symbols per number: that many LPLeer
                     // images followed by one LPTot. Entries that are not numbers count as 0, which
@@ -380,10 +387,11 @@ namespace LORRATEC
                                 catch (FormatException) { SymbolZahl = 0; }
                                 // For example, with a line height of 15, the value 3 needs 3*17 =
                                 // 51 pixels. A row wider than the whole text width is cut down to
-                                // (Breite/Zeilenhoehe)-1 symbols.
+                                // (Breite/(Zeilenhoehe+2))-1 symbols, which fit on a line. At the
+                                // start of a line a row is always drawn.
                                 int SymbolBreite = SymbolZahl * (Zeilenhoehe + 2);
-                                if (SymbolBreite > Breite) { SymbolZahl = (Breite / Zeilenhoehe) - 1; }
-                                if ((X + SymbolBreite) < Breite + printOptions.rand_links)
+                                if (SymbolBreite > Breite) { SymbolZahl = (Breite / (Zeilenhoehe + 2)) - 1; SymbolBreite = SymbolZahl * (Zeilenhoehe + 2); }
+                                if ((X + SymbolBreite) < Breite + printOptions.rand_links || X <= TopLeft.X + 1)
                                 {
                                     for (int j = 0; j < SymbolZahl; j++)
                                     {
@@ -396,12 +404,15 @@ namespace LORRATEC
                                 }
                                 else
                                 {
-                                    // A row that does not fit at the current X wraps to the next
-                                    // line and is skipped, not drawn there.
+                                    // A row that does not fit at the current X wraps and is drawn
+                                    // on the next line. Past the page end the group goes on from
+                                    // this row on the next page.
                                     X = TopLeft.X + 1; Y += Zeilenhoehe + 2;
-                                    if (Y > BreiteMax) { update = true; break; }
+                                    if (Y > BreiteMax) { update = true; DrList.Insert(0, "[" + string.Join(",", saFarben, i, saFarben.Length - i) + "]"); break; }
+                                    i--;
                                 }
                             }
+                            if (update) break;
                             continue;
                         }
                         else { update = true; break; }
@@ -418,19 +429,24 @@ namespace LORRATEC
                     // The trailing space is measured too, so one space stands between words.
                     SizeF ausmassDR = graphics.MeasureString(testWort + " ", gFont, PointF.Empty, new StringFormat(StringFormatFlags.MeasureTrailingSpaces));
                     // A word is drawn only if it ends before the right edge (Breite plus the left
-                    // margin). Otherwise the line wraps and the same word is tried again.
-                    if ((X + (int)ausmassDR.Width) < (Breite + printOptions.rand_links))
+                    // margin) or starts a line, so a word wider than the line stands alone on it.
+                    // Otherwise the line wraps and the same word is tried again.
+                    if ((X + (int)ausmassDR.Width) < (Breite + printOptions.rand_links) || X <= TopLeft.X + 1)
                     {
                         graphics.DrawString(testWort + " ", gFont, anStift, new PointF((float)X, (float)Y));
                         DrList.RemoveAt(0);
                         X += (int)ausmassDR.Width;
+                        gFont.Dispose();
                         continue;
                     }
+                    gFont.Dispose();
                     X = TopLeft.X + 1; Y += Zeilenhoehe + 2;
                     if (Y > BreiteMax) { update = true; break; }
                 }
                 else { DrList.RemoveAt(0); }
             }
+            // LPLeer and LPTot stay undisposed: under Mono a printer page still uses them when it ends.
+            anStift.Dispose();
             // On a page overflow the remaining words are joined back with single spaces, so the
             // caller can print them on the next page.
             if (update && DrList.Count > 0)
@@ -482,8 +498,9 @@ namespace LORRATEC
                 string testZeile = ZZeile + teil;
                 ausmas = graphics.MeasureString(testZeile, font);
                 // When the word does not fit, the current line is closed and the same word starts
-                // the next line. A forced break closes the line after "§" has been removed.
-                if ((ausmas.Width > size.X)|umbruch)
+                // the next line; a word wider than a whole line stands alone on its line. A forced
+                // break closes the line after "§" has been removed.
+                if (((ausmas.Width > size.X) && !ZZeile.Equals(""))|umbruch)
                 {
                     Zeilen.Add(ZZeile);
                     ZZeile = "";

@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.Reflection;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml;
 using Xunit;
 
@@ -81,24 +82,87 @@ namespace LORRATEC.Tests
         }
 
         /// <summary>
-        /// Needs a printer queue (Mono reads the paper size only from an installed printer);
-        /// .ci/run sets up a dummy one.
+        /// Druckt das Abenteuer in die Vorschau und gibt ihre Seiten. Needs a printer queue (Mono
+        /// reads the paper size only from an installed printer); .ci/run sets up a dummy one. Ein
+        /// Druck, der nicht endet, hört nach grenze Seiten auf oder wird nach einer Minute
+        /// abgebrochen.
         /// </summary>
-        [Fact]
-        public void PrintPreviewRunsRemarksThatDoNotFitOntoPageTwo()
+        private static PreviewPageInfo[] Preview(FantasyGame game, int grenze)
         {
             LORRATECStats.Programmpfad = AppDomain.CurrentDomain.BaseDirectory;
             MainForm form = new MainForm();
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            typeof(MainForm).GetField("actualGame", flags).SetValue(form, AdventureWithRemarks("Die Gruft", 8));
+            typeof(MainForm).GetField("actualGame", flags).SetValue(form, game);
             PrintDocument document = (PrintDocument)typeof(MainForm).GetField("printDocument1", flags).GetValue(form);
             PreviewPrintController controller = new PreviewPrintController();
             document.PrintController = controller;
+            int seiten = 0;
+            document.PrintPage += (s, e) => { if (++seiten >= grenze) e.HasMorePages = false; };
 
             typeof(MainForm).GetMethod("PrepareToPrint", flags).Invoke(form, new object[] { "" });
-            document.Print();
+            Thread druck = new Thread(() => document.Print());
+            druck.Start();
+            if (!druck.Join(60000)) { druck.Abort(); Assert.Fail("Der Druck endet nicht."); }
+            return controller.GetPreviewPageInfo();
+        }
 
-            Assert.Equal(2, controller.GetPreviewPageInfo().Length);
+        [Fact]
+        public void PrintPreviewRunsRemarksThatDoNotFitOntoPageTwo()
+        {
+            Assert.Equal(2, Preview(AdventureWithRemarks("Die Gruft", 8), 20).Length);
+        }
+
+        /// <summary>
+        /// Symbolzeilen und Absätze, die über das Seitenende laufen, gehen auf der nächsten Seite
+        /// weiter; unter dem unteren Rand steht auf den Folgeseiten nichts.
+        /// </summary>
+        [Theory]
+        [InlineData(600, 0, 4)]
+        [InlineData(0, 100, 4)]
+        public void RemarksPastThePageEndGoOnOnTheNextPage(int symbolZeilen, int absaetze, int seitenzahl)
+        {
+            FantasyGame game = AdventureWithRemarks("Die Gruft", 1);
+            game.Descriptions.AdditionalRemarks = "Anfang " + (symbolZeilen > 0 ? "[" + string.Join(",", Enumerable.Repeat("6", symbolZeilen)) + "] " : "")
+                + string.Concat(Enumerable.Repeat("Zeile" + Environment.NewLine, absaetze))
+                + string.Join(" ", Enumerable.Range(1, 60).Select(i => "Nachwort" + i));
+
+            PreviewPageInfo[] pages = Preview(game, 20);
+
+            Assert.Equal(seitenzahl, pages.Length);
+            foreach (PreviewPageInfo page in pages.Skip(1))
+            {
+                Bitmap bild = (Bitmap)page.Image;
+                // 50 is the default bottom margin.
+                for (int y = bild.Height - 50; y < bild.Height; y++)
+                    for (int x = 0; x < bild.Width; x++)
+                        Assert.True(bild.GetPixel(x, y).GetBrightness() > 0.5f, "Tinte bei " + x + "," + y);
+            }
+        }
+
+        [Fact]
+        public void ALastRemarkTooLongForThePageGoesOnOnTheNextPages()
+        {
+            FantasyGame game = AdventureWithRemarks("Die Gruft", 1);
+            game.Map.AddRemark(new FO_Remark("Z", new Point(9, 3), game.Settings) { Erklaerung = string.Concat(Enumerable.Repeat("Knochen, ein rostiger Schild und zwanzig Goldstücke. ", 300)) });
+
+            Assert.Equal(4, Preview(game, 20).Length);
+        }
+
+        /// <summary>
+        /// Ein Wort, breiter als die Zeile, steht allein auf seiner Zeile, in der Einleitung wie in
+        /// den Bemerkungen, und der Druck endet.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AWordWiderThanTheLineIsPrintedAndThePrintEnds(bool inEinleitung)
+        {
+            FantasyGame game = AdventureWithRemarks("Die Gruft", 2);
+            string wort = string.Concat(Enumerable.Repeat("Gruftwaechter", 15));
+            if (inEinleitung) game.Descriptions.Introduction += wort + " Ende.";
+            else game.Descriptions.AdditionalRemarks = "Vorne " + wort + " hinten.";
+
+            Assert.Equal(2, Preview(game, 20).Length);
         }
     }
 }
