@@ -82,9 +82,9 @@ namespace LORRATEC.Tests
         }
 
         /// <summary>
-        /// Druckt das Abenteuer in die Vorschau und gibt ihre Seiten. Needs a printer queue (Mono
-        /// reads the paper size only from an installed printer); .ci/run sets up a dummy one. Ein
-        /// Druck, der nicht endet, hört nach grenze Seiten auf oder wird nach einer Minute
+        /// Druckt das Abenteuer in die Vorschau und gibt ihre Seiten. Braucht eine Druckerwarteschlange
+        /// (Mono liest die Papiergröße nur von einem installierten Drucker); .ci/run richtet eine ein.
+        /// Ein Druck, der nicht endet, hört nach grenze Seiten auf oder wird nach einer Minute
         /// abgebrochen.
         /// </summary>
         private static PreviewPageInfo[] Preview(FantasyGame game, int grenze)
