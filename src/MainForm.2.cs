@@ -703,7 +703,7 @@ namespace LORRATEC
         /// <summary>
         /// Wird beim Schliessen des Fensters aufgerufen, warnt falls noch nicht gespeichert
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
             {
             // Closing is cancelled only if the user answers No to the unsaved-changes warning.
             if (!LORRATECStats.gesichert && (MessageBox.Show(Language.messages_N_items["msgAdventureNotSaved"], Language.messages_N_items["msgWarning"], MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)) { e.Cancel = true; }
@@ -868,7 +868,7 @@ namespace LORRATEC
             if (gesichert) SetGesichert(LORRATECStats.fileName);
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void MainForm_Resize(object sender, EventArgs e)
         {
             if (actualGame != null && cbAutoZoom.Checked)
                 ZoomAnpassen();

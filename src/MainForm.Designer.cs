@@ -689,7 +689,7 @@ namespace LORRATEC
             this.cbSuchtext.Name = "cbSuchtext";
             this.cbSuchtext.Size = new System.Drawing.Size(226, 21);
             this.cbSuchtext.TabIndex = 2;
-            this.cbSuchtext.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBox1_KeyDown);
+            this.cbSuchtext.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbSuchtext_KeyDown);
             this.cbSuchtext.SelectedIndexChanged += new System.EventHandler(this.CbSuchtext_SelectedIndexChanged);
             // 
             // bStartSearch
@@ -2244,9 +2244,9 @@ namespace LORRATEC
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Fantasy Game Quest Creator";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this.MainForm_Load);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.msMainMenu.ResumeLayout(false);
             this.msMainMenu.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -594,7 +594,7 @@ namespace LORRATEC
         {
         }
 
-        private void TextBox1_KeyDown(object sender, KeyEventArgs e)
+        private void CbSuchtext_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13) // RETURN
             {
@@ -632,7 +632,7 @@ namespace LORRATEC
                     var dateifunden = alleDateien.Count;
                     if (actualGame != null && actualGame.Settings != null)
                     
-                        Form1_Resize(this, new EventArgs());
+                        MainForm_Resize(this, new EventArgs());
                     for (int k = 0; k < alleDateien.Count; k++)
                     {
                         
