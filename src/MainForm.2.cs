@@ -277,7 +277,7 @@ namespace LORRATEC
         private int PrintLines_centered(ArrayList Lines, int top, int maxHoehe, Graphics graphics, Font font, Color color)
         {
             if (Lines.Count == 0) return (top);
-            Brush anStift = new SolidBrush(color);
+            Brush brush = new SolidBrush(color);
             SizeF Ausmass = graphics.MeasureString(Lines[0].ToString(), font);
             for (int i = 0; i < Lines.Count; i++)
             {
@@ -287,12 +287,12 @@ namespace LORRATEC
                 // Lines overlap by 2 pixels to tighten the line spacing.
                 int unten = (int)((top + i * (Ausmass.Height - 2)));
 
-                graphics.DrawString(Lines[i].ToString(), font, anStift, new Point(links, unten));
+                graphics.DrawString(Lines[i].ToString(), font, brush, new Point(links, unten));
             }
             // The end position uses the last measured line height. It returns -1 once the lines
             // exceed maxHoehe.
             int endGes = (int)(Lines.Count * Ausmass.Height) + top;
-            anStift.Dispose();
+            brush.Dispose();
             if (endGes < maxHoehe + top) { return (endGes); } else { return (-1); }
         }
         /// <summary>
@@ -306,16 +306,16 @@ namespace LORRATEC
             if (Text == "") { return (TopLeft.Y); }
             Image LPLeer = LORRATEC.Properties.Resources.LPLeer;
             Image LPTot = LORRATEC.Properties.Resources.LPTot;
-            Brush anStift = new SolidBrush(color);
+            Brush brush = new SolidBrush(color);
             // Line breaks become a standalone "§" word, which is handled below as a forced new
             // line.
             Text = Text.Replace(Environment.NewLine, " § ");
             SizeF ausmass = graphics.MeasureString(Text, font);
             int Zeilenhoehe = (int)ausmass.Height;
-            // BreiteMax is the lowest Y at which a line may still start. HoeheMax is the full
+            // YMax is the lowest Y at which a line may still start. VolleBreite is the full
             // printable width, used once the text is below the parchment.
-            double BreiteMax = papierFormat.Y - printOptions.rand_unten - Zeilenhoehe;
-            double HoeheMax = papierFormat.X - printOptions.rand_links - printOptions.rand_rechts;
+            double YMax = papierFormat.Y - printOptions.rand_unten - Zeilenhoehe;
+            double VolleBreite = papierFormat.X - printOptions.rand_links - printOptions.rand_rechts;
             ausmass.Width = 0;
             string[] WordList = Text.Split(' ');
             ArrayList DrList = new ArrayList();
@@ -326,15 +326,15 @@ namespace LORRATEC
             int X = TopLeft.X + 1;
             int Y = TopLeft.Y;
             // Below the parchment end, the text widens to the full printable width.
-            if (Y > pergamentEnde) { Breite = (int)HoeheMax; }
+            if (Y > pergamentEnde) { Breite = (int)VolleBreite; }
 
-            bool update = false;
+            bool seiteVoll = false;
             while (DrList.Count > 0)
             {
                 string testWort = DrList[0].ToString();
                 if (!(testWort.Equals("")))
                 {
-                    if (DrList[0].Equals("§")){ X = TopLeft.X; Y += Zeilenhoehe + 2; DrList.RemoveAt(0); if (Y > BreiteMax) { update = true; break; } continue; }
+                    if (DrList[0].Equals("§")){ X = TopLeft.X; Y += Zeilenhoehe + 2; DrList.RemoveAt(0); if (Y > YMax) { seiteVoll = true; break; } continue; }
                     // "*" and "_" are switches, not text. Their state lives in fields, so it
                     // carries over between entries and pages until PrepareToPrint resets it.
                     if (DrList[0].Equals("*")) { fett = !fett; DrList.RemoveAt(0); continue; }
@@ -345,7 +345,7 @@ namespace LORRATEC
                     {
                         FontStyle afs = FontStyle.Bold;
                         Font aFont = new Font(font.Name, font.Size * 0.9f, afs);
-                        if (Y <= BreiteMax)
+                        if (Y <= YMax)
                         {
                             string[] words = testWort.Split(',');
                             // Strips the opening brace from the first part and the closing brace
@@ -357,11 +357,11 @@ namespace LORRATEC
                             int y = (int)((Zeilenhoehe - ausmass.Height) / 2);
                             for (int i = 0; i < words.Count(); i++)
                             {
-                                Pen aStift = new Pen(anStift, 2);
+                                Pen aStift = new Pen(brush, 2);
                                 ausmass = graphics.MeasureString(words[i] + " ", aFont);
                                 graphics.DrawRectangle(aStift, new Rectangle(X - 1, Y - 1, (int)ausmass.Width + 8, Zeilenhoehe + 2));
                                 aStift.Dispose();
-                                graphics.DrawString(words[i], aFont, anStift, new PointF(X + 2, Y + y + 1));
+                                graphics.DrawString(words[i], aFont, brush, new PointF(X + 2, Y + y + 1));
                                 X += (int)ausmass.Width + 8;
                             }
                             DrList.RemoveAt(0);
@@ -369,21 +369,21 @@ namespace LORRATEC
                             aFont.Dispose();
                             continue;
                         }
-                        else { aFont.Dispose(); update = true; break; }
+                        else { aFont.Dispose(); seiteVoll = true; break; }
                     }
                     // A word like [3,5] draws one row of symbols per number: that many LPLeer
                     // images followed by one LPTot. Entries that are not numbers count as 0, which
                     // draws only the LPTot.
                     if (testWort[0] == '[' && testWort[testWort.Length - 1] == ']')
                     {
-                        string[] saFarben = testWort.Substring(1, testWort.Length - 2).Split(',');
-                        if (Y <= BreiteMax)
+                        string[] saZahlen = testWort.Substring(1, testWort.Length - 2).Split(',');
+                        if (Y <= YMax)
                         {
                             DrList.RemoveAt(0);
-                            for (int i = 0; i < saFarben.Count(); i++)//Symbole
+                            for (int i = 0; i < saZahlen.Count(); i++)//Symbole
                             {
                                 int SymbolZahl;
-                                try { SymbolZahl = Convert.ToInt16(saFarben[i]); }
+                                try { SymbolZahl = Convert.ToInt16(saZahlen[i]); }
                                 catch (FormatException) { SymbolZahl = 0; }
                                 // For example, with a line height of 15, the value 3 needs 3*17 =
                                 // 51 pixels. A row wider than the whole text width is cut down to
@@ -408,14 +408,14 @@ namespace LORRATEC
                                     // on the next line. Past the page end the group goes on from
                                     // this row on the next page.
                                     X = TopLeft.X + 1; Y += Zeilenhoehe + 2;
-                                    if (Y > BreiteMax) { update = true; DrList.Insert(0, "[" + string.Join(",", saFarben, i, saFarben.Length - i) + "]"); break; }
+                                    if (Y > YMax) { seiteVoll = true; DrList.Insert(0, "[" + string.Join(",", saZahlen, i, saZahlen.Length - i) + "]"); break; }
                                     i--;
                                 }
                             }
-                            if (update) break;
+                            if (seiteVoll) break;
                             continue;
                         }
-                        else { update = true; break; }
+                        else { seiteVoll = true; break; }
                     }
                     //Text
 
@@ -433,7 +433,7 @@ namespace LORRATEC
                     // Otherwise the line wraps and the same word is tried again.
                     if ((X + (int)ausmassDR.Width) < (Breite + printOptions.rand_links) || X <= TopLeft.X + 1)
                     {
-                        graphics.DrawString(testWort + " ", gFont, anStift, new PointF((float)X, (float)Y));
+                        graphics.DrawString(testWort + " ", gFont, brush, new PointF((float)X, (float)Y));
                         DrList.RemoveAt(0);
                         X += (int)ausmassDR.Width;
                         gFont.Dispose();
@@ -441,15 +441,15 @@ namespace LORRATEC
                     }
                     gFont.Dispose();
                     X = TopLeft.X + 1; Y += Zeilenhoehe + 2;
-                    if (Y > BreiteMax) { update = true; break; }
+                    if (Y > YMax) { seiteVoll = true; break; }
                 }
                 else { DrList.RemoveAt(0); }
             }
             // LPLeer and LPTot stay undisposed: under Mono a printer page still uses them when it ends.
-            anStift.Dispose();
+            brush.Dispose();
             // On a page overflow the remaining words are joined back with single spaces, so the
             // caller can print them on the next page.
-            if (update && DrList.Count > 0)
+            if (seiteVoll && DrList.Count > 0)
             {
                 string save = "";
                 while (DrList.Count > 0)
@@ -462,7 +462,7 @@ namespace LORRATEC
                 return (-1);
             }
             else
-                if (Y + Math.Round(Zeilenhoehe * 0.75) + 2 > BreiteMax)
+                if (Y + Math.Round(Zeilenhoehe * 0.75) + 2 > YMax)
             {
                 Text = ""; return (-1);
             }
