@@ -106,7 +106,7 @@ namespace LORRATEC
             {
                 // The surrounding "*" words toggle bold in PrintText_left, so the letter and colon
                 // print bold. The "*" must stay a separate word for the toggle to work.
-                string aString = "* " + sortedList[i] + ": * " + RemarksToPrint[sortedList[i].ToString()];
+                string aString = "* " + sortedList[i] + ": * " + RemarksToPrint[sortedList[i]];
                 StringsToPrint.Add(aString);
             }
             string wm = actualGame.Descriptions.WanderingMonster;
@@ -130,8 +130,8 @@ namespace LORRATEC
             printDocument1.DefaultPageSettings.PaperSize.Width = papierFormat.X;
             printDocument1.DefaultPageSettings.PaperSize.Height = papierFormat.Y;
             printDocument1.DefaultPageSettings.Landscape = printOptions.landscape;
-            papierFormat.X = (int)Math.Round((double)(printDocument1.DefaultPageSettings.PaperSize.Width));
-            papierFormat.Y = (int)Math.Round((double)(printDocument1.DefaultPageSettings.PaperSize.Height));
+            papierFormat.X = printDocument1.DefaultPageSettings.PaperSize.Width;
+            papierFormat.Y = printDocument1.DefaultPageSettings.PaperSize.Height;
 
             e.PageSettings.PrinterSettings.PrinterName = printDocument1.DefaultPageSettings.PrinterSettings.PrinterName;
             e.PageSettings.Landscape = printOptions.landscape;
@@ -168,23 +168,23 @@ namespace LORRATEC
                 anordnung = e.MarginBounds;
                 ursprungsbreite = druckbreite;
                 anordnung.X = newMargins.Left;
-                anordnung.Y = newMargins.Top - (int)Math.Round((double)printDocument1.DefaultPageSettings.HardMarginY);
+                anordnung.Y = newMargins.Top - (int)Math.Round(printDocument1.DefaultPageSettings.HardMarginY);
                 // The map is fitted by its more constraining side, keeping its aspect ratio. For
                 // example, a 1000x500 map in a 700x400 area has a ratio of 2, which is more than
                 // 1.75, so it becomes 700 wide with faktor 0.7 and 350 high.
-                if (((double)Karte.Width / (double)Karte.Height) > ((double)druckbreite / druckhoehe))
+                if (((double)Karte.Width / Karte.Height) > (druckbreite / druckhoehe))
                 {
                     anordnung.Width = (int)Math.Round(druckbreite);
-                    faktor = ((double)druckbreite / (double)Karte.Width);
-                    anordnung.Height = (int)(faktor * (double)Karte.Height);
+                    faktor = (druckbreite / Karte.Width);
+                    anordnung.Height = (int)(faktor * Karte.Height);
                 }
                 else
                 {
                     // For example, an 800x800 map in a 700x400 area takes the full height: faktor
                     // 0.5 gives 400x400.
                     anordnung.Height = (int)Math.Round(druckhoehe);
-                    faktor = ((double)druckhoehe / (double)Karte.Height);
-                    anordnung.Width = (int)(faktor * (double)Karte.Width);
+                    faktor = (druckhoehe / Karte.Height);
+                    anordnung.Width = (int)(faktor * Karte.Width);
                 }
                 // Centres the narrower image horizontally. In the 400-wide example this shifts it
                 // by (700-400)/2 = 150.
@@ -207,7 +207,7 @@ namespace LORRATEC
                 Image pergament = LORRATEC.Properties.Resources.Pergament;
                 // The parchment is scaled to the printable width. faktor then also scales the
                 // intro box (120, 440) and the text width reduction (240) further down.
-                faktor = (double)breite / (double)pergament.Width;
+                faktor = (double)breite / pergament.Width;
                 PergamentHoehe = (int)(faktor * pergament.Height);
                 if (Seitenzahl == 1)
                 {
@@ -433,7 +433,7 @@ namespace LORRATEC
                     // Otherwise the line wraps and the same word is tried again.
                     if ((X + (int)ausmassDR.Width) < (Breite + printOptions.rand_links) || X <= TopLeft.X + 1)
                     {
-                        graphics.DrawString(testWort + " ", gFont, brush, new PointF((float)X, (float)Y));
+                        graphics.DrawString(testWort + " ", gFont, brush, new PointF(X, Y));
                         DrList.RemoveAt(0);
                         X += (int)ausmassDR.Width;
                         gFont.Dispose();

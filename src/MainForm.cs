@@ -709,13 +709,13 @@ namespace LORRATEC
                                 // thumbnail.
                                 if (bmBreite > bmHoehe)
                                 {
-                                    ratio = (float) thumbnailSize/bmBreite;
+                                    ratio = thumbnailSize/bmBreite;
                                     nwidth = thumbnailSize;
                                     nheight = (int) Math.Round(ratio*bmHoehe);
                                 }
                                 else
                                 {
-                                    ratio = (float) thumbnailSize/bmHoehe;
+                                    ratio = thumbnailSize/bmHoehe;
                                     nheight = thumbnailSize;
                                     nwidth = (int) Math.Round(ratio*bmBreite);
                                 }
