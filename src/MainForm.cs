@@ -645,31 +645,31 @@ namespace LORRATEC
                         // if the game has none yet.
                         if (actualGame.Settings == null)
                             actualGame.Settings = new FantasyGameSettings(new Point(26,19));
-                        var temp = new FO_Symbol(alleDateien[k].ToString(), new Point(0, 0), actualGame.Settings);
+                        var symbol = new FO_Symbol(alleDateien[k].ToString(), new Point(0, 0), actualGame.Settings);
 
-                        if (temp != null)
+                        if (symbol != null)
                         {
                             lvSymbols.Refresh();
                             // Hier nach Kriterien filtern (Zusätzliche Suchfelder!):
                             bool suexists = (searchTerms[0] == "");
 
-                            string[] tempstr = FileFunctions.relativizePath(alleDateien[k].ToString()).Split(new char[] { '\\', '/' });
+                            string[] pfadteile = FileFunctions.relativizePath(alleDateien[k].ToString()).Split(new char[] { '\\', '/' });
                             // Skips the first and last path segments and adds each folder in
                             // between as a search word. For "a\\b\\c\\x.fgs" that adds "b" and
                             // "c", so symbols can be found by the folders they sit in.
-                            for (int s = 1; s < tempstr.Length - 1; s++)
+                            for (int s = 1; s < pfadteile.Length - 1; s++)
                             {
-                                if (!temp.suchbegriffe.Contains(tempstr[s]))
-                                    temp.suchbegriffe.Add(tempstr[s]);
+                                if (!symbol.suchbegriffe.Contains(pfadteile[s]))
+                                    symbol.suchbegriffe.Add(pfadteile[s]);
                             }
 
-                            for (int s = 0; s < temp.suchbegriffe.Count; s++)
+                            for (int s = 0; s < symbol.suchbegriffe.Count; s++)
                             {
                                 // Rebuilds the search suggestions from every symbol scanned, not
                                 // just those that match. The list was cleared above, so duplicates
                                 // are skipped here.
-                                if (!cbSuchtext.Items.Contains(temp.suchbegriffe[s]))
-                                    cbSuchtext.Items.Add(temp.suchbegriffe[s]);
+                                if (!cbSuchtext.Items.Contains(symbol.suchbegriffe[s]))
+                                    cbSuchtext.Items.Add(symbol.suchbegriffe[s]);
                             }
 
                             // This overwrites the value derived from searchTerms[0] above. Every
@@ -686,7 +686,7 @@ namespace LORRATEC
                                     // Every term must be among the symbol's search words, so the
                                     // terms are ANDed together. Two spaces in a row yield an empty
                                     // term, which matches nothing and hides every symbol.
-                                    if (!temp.suchbegriffe.Contains(searchTerms[s]))
+                                    if (!symbol.suchbegriffe.Contains(searchTerms[s]))
                                         suexists = false;
                                 }
                             }
@@ -695,10 +695,10 @@ namespace LORRATEC
                             {
                                 const int thumbnailSize = 60;
 
-                                var smi = new ListViewItem(temp.Name) {Tag = temp};
+                                var smi = new ListViewItem(symbol.Name) {Tag = symbol};
 
                                 lvSymbols.Items.Add(smi);
-                                Bitmap originalBitmap = temp.Bild;
+                                Bitmap originalBitmap = symbol.Bild;
                                 // To preserve the aspect ratio
                                 float bmBreite = originalBitmap.Width;
                                 float bmHoehe = originalBitmap.Height;
@@ -786,12 +786,11 @@ namespace LORRATEC
 			FO_Room neuer_Raum;
 
             // Raumtyp
-            ComboBox cmbb = cbRoomType;
-            int ray = cmbb.SelectedIndex;
+            int raumtyp = cbRoomType.SelectedIndex;
 
             // Index 0 is the rectangle entry that Fill_cbRoomType_items_selectedLanguage adds
             // first. The other indices are passed on as the shape type.
-            if (ray == 0)
+            if (raumtyp == 0)
             {
                 // Rechteck
                 neuer_Raum = new FO_Room(new Point((int)BreiteUpDown.Value, (int)HoeheUpDown.Value),
@@ -802,7 +801,7 @@ namespace LORRATEC
                 // sonst: Unterlegfigur
                 Point endpunkt = new Point(0, 0);
                 neuer_Raum = new FO_Room(new Point((int)BreiteUpDown.Value, (int)HoeheUpDown.Value),
-                                         startpunkt, bRoomColor.BackColor, endpunkt, ray, actualGame.Settings);
+                                         startpunkt, bRoomColor.BackColor, endpunkt, raumtyp, actualGame.Settings);
             }
             // Color, border and transparency are set after construction, so the current border and
             // transparency controls apply to every shape type.
