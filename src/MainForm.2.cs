@@ -20,20 +20,20 @@ namespace LORRATEC
             // scroll area, so new items appear in view.
             Point FieldZero = new Point(pMapPictureBox.HorizontalScroll.Value + (int)(actualGame.Settings.GetFieldSize() / 2), pMapPictureBox.VerticalScroll.Value + (int)(actualGame.Settings.GetFieldSize()) / 2);
             Point myField = actualGame.Settings.Field(FieldZero);
-            string Text = ctrcbRemarks.Text;
+            string buchstabe = ctrcbRemarks.Text;
             bool gefunden = false;
             for (int i = 0; i < ctrcbRemarks.Items.Count; i++)
             {
                 // Only letters offered in the list are accepted. Any other text falls back to "A",
                 // and the box is updated to show that.
-                if ((ctrcbRemarks.Items[i]).ToString().Equals(Text)) { gefunden = true; break; }
+                if ((ctrcbRemarks.Items[i]).ToString().Equals(buchstabe)) { gefunden = true; break; }
             }
             if (!gefunden)
             {
-                Text = "A";
+                buchstabe = "A";
                 ctrcbRemarks.Text = "A";
             }
-            FO_Remark NewRemark = new FO_Remark(Text, myField, actualGame.Settings);
+            FO_Remark NewRemark = new FO_Remark(buchstabe, myField, actualGame.Settings);
             actualGame.Map.AddRemark(NewRemark);
         }
 
@@ -298,26 +298,26 @@ namespace LORRATEC
         /// <summary>
         /// Druckt den aktuellen Text linksbündig unter Berücksichtigung des gegebenen Layouts.
         /// Breite und linke obere Ecke müssen übergeben werden.
-        /// Gibt die nächste freie Zeilenposition zurück, oder -1, wenn die Seite voll ist; der nicht gedruckte Rest steht dann in Text.
+        /// Gibt die nächste freie Zeilenposition zurück, oder -1, wenn die Seite voll ist; der nicht gedruckte Rest steht dann in text.
         /// </summary>
-        private int PrintText_left(ref string Text, int Breite, Point TopLeft, Graphics graphics, Font font, Color color, int pergamentEnde)
+        private int PrintText_left(ref string text, int Breite, Point TopLeft, Graphics graphics, Font font, Color color, int pergamentEnde)
         {
             // An empty entry prints nothing and returns the same Y, so no line is used.
-            if (Text == "") { return (TopLeft.Y); }
+            if (text == "") { return (TopLeft.Y); }
             Image LPLeer = LORRATEC.Properties.Resources.LPLeer;
             Image LPTot = LORRATEC.Properties.Resources.LPTot;
             Brush brush = new SolidBrush(color);
             // Line breaks become a standalone "§" word, which is handled below as a forced new
             // line.
-            Text = Text.Replace(Environment.NewLine, " § ");
-            SizeF ausmass = graphics.MeasureString(Text, font);
+            text = text.Replace(Environment.NewLine, " § ");
+            SizeF ausmass = graphics.MeasureString(text, font);
             int Zeilenhoehe = (int)ausmass.Height;
             // YMax is the lowest Y at which a line may still start. VolleBreite is the full
             // printable width, used once the text is below the parchment.
             double YMax = papierFormat.Y - printOptions.rand_unten - Zeilenhoehe;
             double VolleBreite = papierFormat.X - printOptions.rand_links - printOptions.rand_rechts;
             ausmass.Width = 0;
-            string[] WordList = Text.Split(' ');
+            string[] WordList = text.Split(' ');
             ArrayList DrList = new ArrayList();
             for (int i = 0; i < WordList.Count(); i++)
             {
@@ -457,14 +457,14 @@ namespace LORRATEC
                     if (DrList.Count == 1) { save += DrList[0]; }
                     else save += DrList[0] + " ";
                     DrList.RemoveAt(0);
-                    Text = save;
+                    text = save;
                 }
                 return (-1);
             }
             else
                 if (Y + Math.Round(Zeilenhoehe * 0.75) + 2 > YMax)
             {
-                Text = ""; return (-1);
+                text = ""; return (-1);
             }
             else
                 return ((int)(Y + Math.Round(Zeilenhoehe * 1.0) + 2));
