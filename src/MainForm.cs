@@ -596,7 +596,7 @@ namespace LORRATEC
 
         private void CbSuchtext_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) // RETURN
+            if (e.KeyCode == Keys.Return)
             {
                 BStartSearch_Click(sender, e);
             }
