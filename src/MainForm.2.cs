@@ -835,11 +835,11 @@ namespace LORRATEC
             {
                 // The dragged object is a copy of the list item's symbol bound to the current
                 // settings, so the template in the list is not changed.
-                FO_Symbol akt2 = new FO_Symbol((FO_Symbol)akt.SelectedItems[0].Tag) { settings = actualGame.Settings };
-                akt2.Repaint();//Darstellungszoom anpassen
-                akt2.CentreObjectIn(myPoint);
-                LORRATECStats.chosenObject = akt2;
-                mapPictureBox.PrepareForDragging(akt2.Position);
+                FO_Symbol symbol = new FO_Symbol((FO_Symbol)akt.SelectedItems[0].Tag) { settings = actualGame.Settings };
+                symbol.Repaint();//Darstellungszoom anpassen
+                symbol.CentreObjectIn(myPoint);
+                LORRATECStats.chosenObject = symbol;
+                mapPictureBox.PrepareForDragging(symbol.Position);
                 // Die Karte übernimmt die Maus von der Liste, damit Bewegen und Loslassen sie erreichen.
                 mapPictureBox.Capture = true;
                 bRotateChosenObject.Select();
