@@ -188,12 +188,12 @@ namespace LORRATEC
                     if (LORRATECStats.chosenObject == null && 
                         !LORRATECStats.FixColors)
                     {
-                        Point temp = this.Game.Settings.Field(new Point(newX, newY));
-                        if (temp.X >= 0 && temp.Y >= 0 &&
-                            temp.X < this.Game.Settings.MapSize.X && temp.Y < this.Game.Settings.MapSize.Y &&
-                            this.Game.Map.FieldColors[temp.X, temp.Y] != LORRATECStats.SymbolColor)
+                        Point field = this.Game.Settings.Field(new Point(newX, newY));
+                        if (field.X >= 0 && field.Y >= 0 &&
+                            field.X < this.Game.Settings.MapSize.X && field.Y < this.Game.Settings.MapSize.Y &&
+                            this.Game.Map.FieldColors[field.X, field.Y] != LORRATECStats.SymbolColor)
                         {
-                            this.Game.Map.FieldColors[temp.X, temp.Y] = LORRATECStats.SymbolColor;
+                            this.Game.Map.FieldColors[field.X, field.Y] = LORRATECStats.SymbolColor;
                             Refresh();
                         }
                     }
@@ -224,12 +224,12 @@ namespace LORRATEC
                 if (TempObject == null && 
                     !LORRATECStats.FixColors)
                 {
-                    Point temp = this.Game.Settings.Field(new Point(newX, newY));
-                    if (temp.X >= 0 && temp.Y >= 0 &&
-                        temp.X < this.Game.Settings.MapSize.X && temp.Y < this.Game.Settings.MapSize.Y &&
-                        this.Game.Map.FieldColors[temp.X, temp.Y] != LORRATECStats.RoomColorButton.BackColor)
+                    Point field = this.Game.Settings.Field(new Point(newX, newY));
+                    if (field.X >= 0 && field.Y >= 0 &&
+                        field.X < this.Game.Settings.MapSize.X && field.Y < this.Game.Settings.MapSize.Y &&
+                        this.Game.Map.FieldColors[field.X, field.Y] != LORRATECStats.RoomColorButton.BackColor)
                     {
-                        this.Game.Map.FieldColors[temp.X, temp.Y] = LORRATECStats.RoomColorButton.BackColor;
+                        this.Game.Map.FieldColors[field.X, field.Y] = LORRATECStats.RoomColorButton.BackColor;
                         Refresh();
                     }
                 }
@@ -408,10 +408,10 @@ namespace LORRATEC
                 if (oldIndex < 0)
                 {
                     // kopiert und in die Liste einfügen (noch nicht verankert, noch nicht verdreht)
-                    FO_Symbol tempObject1 = LORRATECStats.chosenObject as FO_Symbol;
-                    if (tempObject1 != null)
+                    FO_Symbol symbol = LORRATECStats.chosenObject as FO_Symbol;
+                    if (symbol != null)
                     {
-                        FO_Symbol neu = new FO_Symbol(tempObject1);
+                        FO_Symbol neu = new FO_Symbol(symbol);
                         this.Game.Map.Objects.Add(neu);
 
                         // Liste erneuern
@@ -422,19 +422,19 @@ namespace LORRATEC
                 }
                 if (oldIndex >= 0)
                 {
-                    FO_Symbol tempObject1 = LORRATECStats.chosenObject as FO_Symbol;
-                    if (tempObject1 != null)
+                    FO_Symbol symbol = LORRATECStats.chosenObject as FO_Symbol;
+                    if (symbol != null)
                     {
-                        this.Game.Map.Objects.MarkLastSymbol(tempObject1.Name, LORRATECStats.lbUsedTiles);
+                        this.Game.Map.Objects.MarkLastSymbol(symbol.Name, LORRATECStats.lbUsedTiles);
                     }
                 }
 
                 LORRATECStats.chosenObject.PositionKorrigieren();
                 LORRATECStats.chosenObject.Repaint();
-                FO_Room tempObject = LORRATECStats.chosenObject as FO_Room;
-                if (tempObject != null)
+                FO_Room room = LORRATECStats.chosenObject as FO_Room;
+                if (room != null)
                 {
-                    tempObject.RoomGroup.updateValues();
+                    room.RoomGroup.updateValues();
                 }
 
                 LORRATECStats.chosenObject = null;
