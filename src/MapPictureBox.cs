@@ -139,8 +139,8 @@ namespace LORRATEC
                         // The grab offset is stored as the object position minus the cursor
                         // position, so MouseMove keeps the same point of the object under the
                         // cursor.
-                        Point position = new Point(LORRATECStats.chosenObject.Position.X - e.X, LORRATECStats.chosenObject.Position.Y - e.Y);
-                        PrepareForDragging(position);
+                        Point dragOffset = new Point(LORRATECStats.chosenObject.Position.X - e.X, LORRATECStats.chosenObject.Position.Y - e.Y);
+                        PrepareForDragging(dragOffset);
                     }
                     else
                     {
@@ -315,14 +315,14 @@ namespace LORRATEC
             return !(LORRATECStats.chosenObject is FO_Room) || !LORRATECStats.FixRooms;
         }
 
-        public void PrepareForDragging(Point position)
+        public void PrepareForDragging(Point dragOffset)
         {
             // The refresh must come before the snapshot. The chosen object is already excluded
             // from drawing, so the saved background does not contain it.
             LORRATECStats.dragging = true;
             this.Refresh();
             SaveFieldBeforeDragging();
-            LORRATECStats.DragOffset = position;
+            LORRATECStats.DragOffset = dragOffset;
         }
 
         private void SaveFieldBeforeDragging()
