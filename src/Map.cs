@@ -135,12 +135,12 @@ namespace LORRATEC
             Graphics Spielfeld = Graphics.FromImage(GameMap);
             if (this.bgImage != null)
             {
-                Image transparentImage = this.bgImage.GetFittedImage(this.Settings.Zoom);
+                Image fittedImage = this.bgImage.GetFittedImage(this.Settings.Zoom);
                 // The same offset is used for both axes and is derived from the width only, so the
                 // picture is centred horizontally and its top gap equals that horizontal gap.
-                int bgOffset = (GameMap.Width - transparentImage.Width) / 2;
-                Spielfeld.DrawImage(transparentImage, new Point(bgOffset, bgOffset));
-                transparentImage.Dispose();
+                int bgOffset = (GameMap.Width - fittedImage.Width) / 2;
+                Spielfeld.DrawImage(fittedImage, new Point(bgOffset, bgOffset));
+                fittedImage.Dispose();
             }
 
             SolidBrush myBrush = new SolidBrush(Color.Silver);
