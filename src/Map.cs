@@ -358,7 +358,6 @@ namespace LORRATEC
         /// </summary>
         public FieldObject GetObjectAtPos(int x, int y)
         {
-            FieldObject ret = null;
             for (int k = this.Objects.Count - 1; k >= 0; k--)
             {
                 FieldObject current = this.Objects.GetObjectAtIndex(k);
@@ -389,7 +388,7 @@ namespace LORRATEC
                     }
                 }
             }
-            return ret;
+            return null;
         }
 
         public void RepaintAllObjects()
