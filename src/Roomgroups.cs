@@ -174,7 +174,7 @@ namespace LORRATEC
             xmlTextWriter.WriteStartElement("roomlayout");
             for (int i = 0; i < Count; i++)
             {
-                Roomgroup rg = (Roomgroup)this[i];
+                Roomgroup rg = this[i];
                 // Offset (0, 0) is passed here, while Write without an offset passes the group's
                 // own minimum corner.
                 rg.Write(xmlTextWriter, new Point(0, 0));
