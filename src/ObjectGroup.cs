@@ -16,7 +16,7 @@ namespace LORRATEC
         private int Position=-1;
 
         public List<FieldObject> FieldObjects=new List<FieldObject>();
-        public Dictionary<string, int> ObjectList=new Dictionary<string, int>();
+        public Dictionary<string, int> SymbolCounts=new Dictionary<string, int>();
 
         #region ienmerable implementation
         public System.Collections.IEnumerator GetEnumerator() { 
@@ -26,7 +26,7 @@ namespace LORRATEC
 		public void Clear()
 		{
 			FieldObjects.Clear();
-			ObjectList.Clear();
+			SymbolCounts.Clear();
 		}
         public bool MoveNext()
         {
@@ -73,12 +73,12 @@ namespace LORRATEC
             {
                 string name = ((FO_Symbol)(fieldObject)).Name;
                 int amount = 0;
-                if (ObjectList.ContainsKey(name))
+                if (SymbolCounts.ContainsKey(name))
                 {
-                    ObjectList.TryGetValue(name, out amount);
+                    SymbolCounts.TryGetValue(name, out amount);
                 }
                 amount++;
-                ObjectList[name] = amount;
+                SymbolCounts[name] = amount;
             }
         }
 
@@ -91,7 +91,7 @@ namespace LORRATEC
             // Index follows the dictionary's key order, which matches the rows written by
             // ListObjectsInListBox. A name not present gives -1, which clears the list box
             // selection.
-            int idx = ObjectList.Keys.ToList().IndexOf(SymbolName);
+            int idx = SymbolCounts.Keys.ToList().IndexOf(SymbolName);
             lb.SelectedIndex = idx;
         }
 
@@ -112,12 +112,12 @@ namespace LORRATEC
             if ((fieldObject) is FO_Symbol)
             {
                 string name = ((FO_Symbol)(fieldObject)).Name;
-                int amount = ObjectList[name];
+                int amount = SymbolCounts[name];
                 amount--;
-                ObjectList[name] = amount;
+                SymbolCounts[name] = amount;
                 if (amount == 0)
                 {
-                    ObjectList.Remove(name);
+                    SymbolCounts.Remove(name);
                 }
             }
         }
@@ -202,9 +202,9 @@ namespace LORRATEC
         {
             lb.Items.Clear();
             // Each row is "name count", e.g. "Tree 3".
-            foreach (var key in ObjectList.Keys.ToArray())
+            foreach (var key in SymbolCounts.Keys.ToArray())
             {
-                int Anzahl = ObjectList[key];
+                int Anzahl = SymbolCounts[key];
                 string outputstring = key + " " + Anzahl.ToString();
                 lb.Items.Add(outputstring);
             }
