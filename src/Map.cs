@@ -135,12 +135,12 @@ namespace LORRATEC
             Graphics Spielfeld = Graphics.FromImage(GameMap);
             if (this.bgImage != null)
             {
-                Image transparentImage = this.bgImage.GetFittedImage(this.Settings.Zoom);
+                Image fittedImage = this.bgImage.GetFittedImage(this.Settings.Zoom);
                 // The same offset is used for both axes and is derived from the width only, so the
                 // picture is centred horizontally and its top gap equals that horizontal gap.
-                int bgOffset = (GameMap.Width - transparentImage.Width) / 2;
-                Spielfeld.DrawImage(transparentImage, new Point(bgOffset, bgOffset));
-                transparentImage.Dispose();
+                int bgOffset = (GameMap.Width - fittedImage.Width) / 2;
+                Spielfeld.DrawImage(fittedImage, new Point(bgOffset, bgOffset));
+                fittedImage.Dispose();
             }
 
             SolidBrush myBrush = new SolidBrush(Color.Silver);
@@ -358,7 +358,6 @@ namespace LORRATEC
         /// </summary>
         public FieldObject GetObjectAtPos(int x, int y)
         {
-            FieldObject ret = null;
             for (int k = this.Objects.Count - 1; k >= 0; k--)
             {
                 FieldObject current = this.Objects.GetObjectAtIndex(k);
@@ -389,7 +388,7 @@ namespace LORRATEC
                     }
                 }
             }
-            return ret;
+            return null;
         }
 
         public void RepaintAllObjects()
