@@ -184,7 +184,7 @@ namespace LORRATEC
         // schutzumschlag
         Bitmap tempPage = GetCover();
         Bitmap page = new Bitmap(tempPage.Width, tempPage.Height);
-        Graphics graphics = Graphics.FromImage((Image)page);
+        Graphics graphics = Graphics.FromImage(page);
         graphics.DrawImage(tempPage, 0, 0);
         graphics.Dispose();
         tempPage.Dispose();
@@ -231,7 +231,7 @@ namespace LORRATEC
             FillToFit(pages, 2, true);
           }
 
-          List<Bitmap> gamePages = fantasyGame.GetPageBitmaps((float)StandardFontSize, Borders, Format);
+          List<Bitmap> gamePages = fantasyGame.GetPageBitmaps(StandardFontSize, Borders, Format);
 
           foreach (Bitmap gamePage in gamePages)
           {
@@ -255,7 +255,7 @@ namespace LORRATEC
         // hinteres cover
         Bitmap lastPage = GetBackPage(StandardFontSize, Borders, pages, Format);
         page = new Bitmap(lastPage.Width, lastPage.Height);
-        graphics = Graphics.FromImage((Image)page);
+        graphics = Graphics.FromImage(page);
         graphics.DrawImage(lastPage, 0, 0);
         graphics.Dispose();
         lastPage.Dispose();
@@ -299,7 +299,7 @@ namespace LORRATEC
       for (int i = 0;i < j; i++)
       {
         Bitmap tempPage = new Bitmap(2480, 3505);
-        Graphics graphics = Graphics.FromImage((Image)tempPage);
+        Graphics graphics = Graphics.FromImage(tempPage);
         graphics.DrawImage(pages[pages.Count - 1], 0, 0);
         pages[pages.Count - 1].Dispose();
         pages.RemoveAt(pages.Count - 1);
@@ -311,7 +311,7 @@ namespace LORRATEC
         lastPages.Add(tempPage);
 
         tempPage = new Bitmap(2480, 3505);
-        graphics = Graphics.FromImage((Image)tempPage);
+        graphics = Graphics.FromImage(tempPage);
         graphics.DrawImage(pages[0], 0, 0);
         pages[0].Dispose();
         pages.RemoveAt(0);
@@ -346,7 +346,7 @@ namespace LORRATEC
     private void AddEmptyPage(List<Bitmap> pages)
     {
       Bitmap page = new Bitmap(2480, 1752);
-      Graphics graphics = Graphics.FromImage((Image)page);
+      Graphics graphics = Graphics.FromImage(page);
 
       graphics.Clear(Color.White);
       graphics.Dispose();
@@ -356,23 +356,23 @@ namespace LORRATEC
     public Bitmap GetBackPage(int StandardFontSize, RectangleF Borders, List<Bitmap> pages, int Format)
     {
       Bitmap page = new Bitmap(2480, 3505);
-      Graphics graphics = Graphics.FromImage((Image)page);
+      Graphics graphics = Graphics.FromImage(page);
 
       graphics.Clear(CampaignColor);
 
-      Font font = new Font("Caslon Antique", (float)((int)((double)StandardFontSize * 1.5)));
+      Font font = new Font("Caslon Antique", (int)(StandardFontSize * 1.5));
       SizeF sizeF1 = graphics.MeasureString("Author:", font);
-      Brush brush = (Brush)new SolidBrush(Color.White);
+      Brush brush = new SolidBrush(Color.White);
       // The factor 118.11 converts centimetres to pixels at 300 dpi (300 / 2.54). The text sits
       // above the bottom border, with room for two lines.
-      int y = (int)((double)3505 - (double)Borders.Height * 118.11023622047244 - 2.4 * (double)sizeF1.Height);
-      int x = (int)((double)Borders.X * 118.11023622047244);
-      graphics.DrawString("Author: " + Author, font, brush, (PointF)new Point(x, y));
+      int y = (int)(3505 - Borders.Height * 118.11023622047244 - 2.4 * sizeF1.Height);
+      int x = (int)(Borders.X * 118.11023622047244);
+      graphics.DrawString("Author: " + Author, font, brush, new Point(x, y));
 
       int y2 = (int)(y + (1.2*sizeF1.Height));
 
-      font = new Font("Caslon Antique", (float)((int)((double)StandardFontSize * 1)));
-      graphics.DrawString("Created with Fantasy Game Quest Creator (https://www.quest-creator.example)", font, brush, (PointF)new Point(x, y2));
+      font = new Font("Caslon Antique", StandardFontSize);
+      graphics.DrawString("Created with Fantasy Game Quest Creator (https://www.quest-creator.example)", font, brush, new Point(x, y2));
       graphics.Dispose();
       return page;
     }
@@ -395,7 +395,7 @@ namespace LORRATEC
       while (TextToPrint.Length > 0)
       {
         Bitmap nextPage = new Bitmap(2480, 3505);
-        Graphics graphics = Graphics.FromImage((Image)nextPage);
+        Graphics graphics = Graphics.FromImage(nextPage);
         graphics.Clear(Color.White);
 
         TextToPrint = TextToBitmap.PrintParagraphs(TextToPrint, StandardFontSize, graphics, Borders, nextPage.Size, fontName);
@@ -428,20 +428,20 @@ namespace LORRATEC
     public Bitmap GetCover()
     {
       Bitmap bitmap = new Bitmap(2480, 3505);
-      Graphics graphics = Graphics.FromImage((Image)bitmap);
+      Graphics graphics = Graphics.FromImage(bitmap);
 
       graphics.Clear(CampaignColor);
 
       int width = 2000;
       // The logo is scaled to a width of 2000 pixels with its aspect ratio kept.
-      double scale = (double)width / (double)Properties.Resources.gamelogo.Width;
+      double scale = (double)width / Properties.Resources.gamelogo.Width;
       int newWidth = (int)(Properties.Resources.gamelogo.Width * scale);
       int newHeight = (int)(Properties.Resources.gamelogo.Height * scale);
       graphics.DrawImage(Properties.Resources.gamelogo, new Rectangle(240, 240, newWidth, newHeight));
 
       // The title image is also scaled to a width of 2000 and set 180 pixels above the bottom
       // edge. The default 1x1 bitmap becomes a 2000x2000 square.
-      scale = (double)width / (double)TitleBitmap.Width;
+      scale = (double)width / TitleBitmap.Width;
       newWidth = (int)(TitleBitmap.Width * scale);
       newHeight = (int)(TitleBitmap.Height * scale);
       int y = 3325 - newHeight;
