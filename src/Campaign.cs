@@ -294,12 +294,12 @@ namespace LORRATEC
     public List<Bitmap> ArrangePagesForBooklet(List<Bitmap> pages)
     {
       int j = pages.Count/4;
-      List<Bitmap> lastPages = new List<Bitmap>();
+      List<Bitmap> sheets = new List<Bitmap>();
 
       for (int i = 0;i < j; i++)
       {
-        Bitmap tempPage = new Bitmap(2480, 3505);
-        Graphics graphics = Graphics.FromImage(tempPage);
+        Bitmap sheet = new Bitmap(2480, 3505);
+        Graphics graphics = Graphics.FromImage(sheet);
         graphics.DrawImage(pages[pages.Count - 1], 0, 0);
         pages[pages.Count - 1].Dispose();
         pages.RemoveAt(pages.Count - 1);
@@ -308,10 +308,10 @@ namespace LORRATEC
         pages[0].Dispose();
         pages.RemoveAt(0);
         graphics.Dispose();
-        lastPages.Add(tempPage);
+        sheets.Add(sheet);
 
-        tempPage = new Bitmap(2480, 3505);
-        graphics = Graphics.FromImage(tempPage);
+        sheet = new Bitmap(2480, 3505);
+        graphics = Graphics.FromImage(sheet);
         graphics.DrawImage(pages[0], 0, 0);
         pages[0].Dispose();
         pages.RemoveAt(0);
@@ -319,10 +319,10 @@ namespace LORRATEC
         pages[pages.Count - 1].Dispose();
         pages.RemoveAt(pages.Count - 1);
         graphics.Dispose();
-        lastPages.Add(tempPage);
+        sheets.Add(sheet);
       }
 
-      return lastPages;
+      return sheets;
     }
     private void FillToFit(List<Bitmap> pages, int number = 4, bool even = true)
     {
@@ -361,15 +361,15 @@ namespace LORRATEC
       graphics.Clear(CampaignColor);
 
       Font font = new Font("Caslon Antique", (int)(StandardFontSize * 1.5));
-      SizeF sizeF1 = graphics.MeasureString("Author:", font);
+      SizeF authorSize = graphics.MeasureString("Author:", font);
       Brush brush = new SolidBrush(Color.White);
       // The factor 118.11 converts centimetres to pixels at 300 dpi (300 / 2.54). The text sits
       // above the bottom border, with room for two lines.
-      int y = (int)(3505 - Borders.Height * 118.11023622047244 - 2.4 * sizeF1.Height);
+      int y = (int)(3505 - Borders.Height * 118.11023622047244 - 2.4 * authorSize.Height);
       int x = (int)(Borders.X * 118.11023622047244);
       graphics.DrawString("Author: " + Author, font, brush, new Point(x, y));
 
-      int y2 = (int)(y + (1.2*sizeF1.Height));
+      int y2 = (int)(y + (1.2*authorSize.Height));
 
       font = new Font("Caslon Antique", StandardFontSize);
       graphics.DrawString("Created with Fantasy Game Quest Creator (https://www.quest-creator.example)", font, brush, new Point(x, y2));
