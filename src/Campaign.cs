@@ -518,8 +518,7 @@ namespace LORRATEC
         XmlNodeList list = doc.GetElementsByTagName("CAMPAIGN");
 
         Campaign loadedCampaign = new Campaign(FileFunctions.GetAttributeValueFromXml(list, "TITLE1"));
-        string[] title = new string[2];
-        title = loadedCampaign.GetCampaignTitle();
+        string[] title = loadedCampaign.GetCampaignTitle();
         title[0] = FileFunctions.GetAttributeValueFromXml(list, "TITLE0");
         loadedCampaign.SetCampaignTitle(title);
         loadedCampaign.Author = FileFunctions.GetAttributeValueFromXml(list, "AUTHOR");
