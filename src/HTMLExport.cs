@@ -300,7 +300,7 @@ namespace LORRATEC
             writer.WriteEndElement();
         }
 
-        public static void WriteHTML_Prologue(XmlWriter writer, string title, string story, string link, bool is_prologue)
+        public static void WriteHTML_Story(XmlWriter writer, string title, string story, string link, bool is_prologue)
         {
             HTMLExport.WriteDocumentHead(writer);
             HTMLExport.WriteHTMLHead(writer, title);
@@ -355,7 +355,7 @@ namespace LORRATEC
         {
             XmlWriter w = HTMLExport.StartDocument(filename);
 
-            HTMLExport.WriteHTML_Prologue(w, title, story, link, is_prologue);
+            HTMLExport.WriteHTML_Story(w, title, story, link, is_prologue);
             w.Close();
         }
         #endregion
