@@ -430,24 +430,24 @@ namespace LORRATEC
       // 
       // tsmiBorderColor
       // 
-      Bitmap color = new Bitmap(10, 10);
-      Graphics brush = Graphics.FromImage(color);
+      Bitmap setSwatch = new Bitmap(10, 10);
+      Graphics setGraphics = Graphics.FromImage(setSwatch);
       SolidBrush uebergabe = new SolidBrush(LORRATECStats.BorderColorButton.BackColor);
-      brush.FillRectangle(uebergabe, 0, 0, 10, 10);
-      brush.Dispose();
+      setGraphics.FillRectangle(uebergabe, 0, 0, 10, 10);
+      setGraphics.Dispose();
       tsmiSetBorderColor.Image?.Dispose();
-      tsmiSetBorderColor.Image = color;
+      tsmiSetBorderColor.Image = setSwatch;
 
-      Bitmap color2 = new Bitmap(10, 10);
-      Graphics brush2 = Graphics.FromImage(color2);
+      Bitmap getSwatch = new Bitmap(10, 10);
+      Graphics getGraphics = Graphics.FromImage(getSwatch);
       // The brush is reused with the room's colour only after the first bitmap has been filled, so
       // the first swatch keeps the button colour.
       uebergabe.Color = ((FO_Room)Object).BorderColor;
-      brush2.FillRectangle(uebergabe, 0, 0, 10, 10);
-      brush2.Dispose();
+      getGraphics.FillRectangle(uebergabe, 0, 0, 10, 10);
+      getGraphics.Dispose();
       uebergabe.Dispose();
       tsmiGetBorderColor.Image?.Dispose();
-      tsmiGetBorderColor.Image = color2;
+      tsmiGetBorderColor.Image = getSwatch;
     }
     public void trackBarValueChanged(Object Sender, EventArgs e)
     {
