@@ -494,7 +494,7 @@ namespace LORRATEC
       // Roomgroups then sits at dropdown index i, and SetGroup_Click depends on that alignment.
       for (int i = 1; i < owner.Game.Map.Roomgroups.Count; i++)
       {
-        Roomgroup g = (Roomgroup)owner.Game.Map.Roomgroups[i];
+        Roomgroup g = owner.Game.Map.Roomgroups[i];
         ToolStripMenuItem tmpItem = new ToolStripMenuItem(g.Name);
         if (g != null && ((FO_Room)Object).RoomGroup == g)
         {
@@ -524,7 +524,7 @@ namespace LORRATEC
       // The room leaves its current group before it is added to the chosen one. Choosing the group
       // it is already in removes it and adds it back.
       r.RoomGroup.Remove(r);
-      owner.Game.Map.Roomgroups.AddRoom((Roomgroup)owner.Game.Map.Roomgroups[i], r);
+      owner.Game.Map.Roomgroups.AddRoom(owner.Game.Map.Roomgroups[i], r);
     }
     //
     //Clickevent
