@@ -197,7 +197,6 @@ namespace LORRATEC
 
             Bitmap b2 = new Bitmap(10, 10);
             Graphics g2 = Graphics.FromImage(b2);
-            Color c2 = ((FO_Rotatable)Object).Color;
             // The same brush is reused with its colour switched to the object's colour.
             myBrush.Color = ((FO_Rotatable)Object).Color;
             g2.FillRectangle(myBrush, 0, 0, 10, 10);
