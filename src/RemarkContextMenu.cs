@@ -56,10 +56,10 @@ namespace LORRATEC
             {
                 // Every remark with the same Text gets the new explanation, not only the one
                 // clicked, so remarks sharing a label stay in agreement.
-                string newText=Remark.Text;
+                string remarkText=Remark.Text;
                 for (int CurrentIndex = 0; CurrentIndex < ObjectList.Count; CurrentIndex++)
                 {
-                    if ((ObjectList.GetObjectAtIndex(CurrentIndex)) is FO_Remark && ((FO_Remark)(ObjectList.GetObjectAtIndex(CurrentIndex))).Text==newText)
+                    if ((ObjectList.GetObjectAtIndex(CurrentIndex)) is FO_Remark && ((FO_Remark)(ObjectList.GetObjectAtIndex(CurrentIndex))).Text==remarkText)
                     {
                         ((FO_Remark)(ObjectList.GetObjectAtIndex(CurrentIndex))).Erklaerung = RemText.tbRemark.Text;
                     }
