@@ -8,9 +8,9 @@ using System.Xml;
 
 namespace LORRATEC {
 	public class FO_Remark : FieldObject{
-		public FO_Remark(string text, Point Position, FantasyGameSettings settings) {
+		public FO_Remark(string text, Point field, FantasyGameSettings settings) {
 			this.text = text;
-			this.feldPosition = Position;
+			this.feldPosition = field;
 			this.settings = settings;
 			// Must stay last, since drawing and placement read the text, position and settings set
 			// above.
@@ -47,24 +47,24 @@ namespace LORRATEC {
 			
 			Graphics graphic = Graphics.FromImage(bitmap);
 			
-			Pen pen1 = new Pen(Color.White, 2*settings.GetLineWidth());
+			Pen pen = new Pen(Color.White, 2*settings.GetLineWidth());
 
-			SolidBrush brush2 = new SolidBrush(Color.White);
+			SolidBrush brush = new SolidBrush(Color.White);
 			
 			// The fill diameter shrinks by only 1.5 line widths, while the white ring shrinks by
 			// 2, so the fill reaches under the ring's edge.
-			graphic.FillEllipse(brush2, new Rectangle((int)settings.GetLineWidth(), (int)settings.GetLineWidth(), (int)(settings.GetFieldSize() - (3f*settings.GetLineWidth()/2)), (int)(settings.GetFieldSize() - (3f*settings.GetLineWidth()/2))));
-			graphic.DrawEllipse(pen1, new Rectangle((int)settings.GetLineWidth(), (int)settings.GetLineWidth(), (int)(settings.GetFieldSize() - (2*settings.GetLineWidth())), (int)(settings.GetFieldSize() - (2*settings.GetLineWidth()))));
+			graphic.FillEllipse(brush, new Rectangle((int)settings.GetLineWidth(), (int)settings.GetLineWidth(), (int)(settings.GetFieldSize() - (3f*settings.GetLineWidth()/2)), (int)(settings.GetFieldSize() - (3f*settings.GetLineWidth()/2))));
+			graphic.DrawEllipse(pen, new Rectangle((int)settings.GetLineWidth(), (int)settings.GetLineWidth(), (int)(settings.GetFieldSize() - (2*settings.GetLineWidth())), (int)(settings.GetFieldSize() - (2*settings.GetLineWidth()))));
 			// The same pen is reused; the black ring below sits 3 line widths in, inside the white
 			// one.
-			pen1.Color = Color.Black;
+			pen.Color = Color.Black;
 			
 			// Integer arithmetic truncates before the float conversion, so a field size of 30
 			// gives 1650/100 = 16, not 16.5.
 			float fontSize = fs * 55/100;
 			System.Drawing.Font font = new Font(FontFamily.GenericSansSerif, fontSize, FontStyle.Bold);
-			graphic.DrawEllipse(pen1, new Rectangle(3*(int)settings.GetLineWidth(), 3*(int)settings.GetLineWidth(), (int)(settings.GetFieldSize() - (6*settings.GetLineWidth())), (int)(settings.GetFieldSize() - (6*settings.GetLineWidth()))));
-			brush2.Color = Color.Black;
+			graphic.DrawEllipse(pen, new Rectangle(3*(int)settings.GetLineWidth(), 3*(int)settings.GetLineWidth(), (int)(settings.GetFieldSize() - (6*settings.GetLineWidth())), (int)(settings.GetFieldSize() - (6*settings.GetLineWidth()))));
+			brush.Color = Color.Black;
 			SizeF textArea = graphic.MeasureString(text, font);
 			// Centres the text horizontally with a half-line-width nudge; field 40, line 2, text
 			// width 20 gives (40 + 2 - 20) / 2 = 11.
@@ -72,10 +72,10 @@ namespace LORRATEC {
 			// The extra 3 line widths push the text lower than true centre; field 40, line 2,
 			// height 20 gives (40 + 6 - 20) / 2 = 13.
 			int y = System.Convert.ToInt32((settings.GetFieldSize() + 3f * settings.GetLineWidth() -textArea.Height) / 2);
-			graphic.DrawString(text, font, brush2, new Point(x,y));
+			graphic.DrawString(text, font, brush, new Point(x,y));
 			font.Dispose();
-			brush2.Dispose();
-			pen1.Dispose();
+			brush.Dispose();
+			pen.Dispose();
 			graphic.Dispose();
 			
 			return bitmap;
@@ -87,11 +87,11 @@ namespace LORRATEC {
 		
 		
 		public override Point getPixelPosition(){
-			int n1 = (int)(this.FeldPosition.X * settings.GetEffFieldSize() + settings.GetLeftAdjustment() +
+			int x = (int)(this.FeldPosition.X * settings.GetEffFieldSize() + settings.GetLeftAdjustment() +
 			               (int)Math.Floor(settings.GetLineWidth() / 2));
-			int n2 = (int)(this.FeldPosition.Y * settings.GetEffFieldSize() + settings.GetTopAdjustment() +
+			int y = (int)(this.FeldPosition.Y * settings.GetEffFieldSize() + settings.GetTopAdjustment() +
 			               (int)Math.Floor(settings.GetLineWidth() / 2));
-			return new Point(n1, n2);
+			return new Point(x, y);
 		}
 		
 		public override void SaveToXmlFile(XmlTextWriter xmlTextWriter) {
@@ -106,14 +106,14 @@ namespace LORRATEC {
 
 		public static FO_Remark LoadFromXml(XmlNode remarkData, FantasyGameSettings settings) {
 			// A missing x or y attribute places the marker at 0 on that axis.
-			int n = FileFunctions.GetAttributeIntValueFromXml(remarkData, "x", 0);
-			int n2 = FileFunctions.GetAttributeIntValueFromXml(remarkData, "y", 0);
-			string attributeValueFromXml = FileFunctions.GetAttributeValueFromXml(remarkData, "text");
-			string textFromXml = FileFunctions.GetTextFromXml(remarkData);
-			FO_Remark fO_Remark = new FO_Remark(attributeValueFromXml, new Point(n, n2), settings);
+			int x = FileFunctions.GetAttributeIntValueFromXml(remarkData, "x", 0);
+			int y = FileFunctions.GetAttributeIntValueFromXml(remarkData, "y", 0);
+			string text = FileFunctions.GetAttributeValueFromXml(remarkData, "text");
+			string description = FileFunctions.GetTextFromXml(remarkData);
+			FO_Remark remark = new FO_Remark(text, new Point(x, y), settings);
 			// The description is set after construction and does not trigger a repaint.
-			fO_Remark.Erklaerung = textFromXml;
-			return fO_Remark;
+			remark.Erklaerung = description;
+			return remark;
 		}  // public static FO_Remark LoadFromXml(XmlNode remarkData, FantasyGameSettings settings)
 		
 
