@@ -82,11 +82,11 @@ namespace LORRATEC
 
         public override Point getPixelPosition()
         {
-            int n1 = (int)(FeldPosition.X * settings.GetEffFieldSize() + settings.GetLeftAdjustment() +
+            int x = (int)(FeldPosition.X * settings.GetEffFieldSize() + settings.GetLeftAdjustment() +
                            (int)Math.Floor(settings.GetLineWidth() / 2));
-            int n2 = (int)(FeldPosition.Y * settings.GetEffFieldSize() + settings.GetTopAdjustment() +
+            int y = (int)(FeldPosition.Y * settings.GetEffFieldSize() + settings.GetTopAdjustment() +
                            (int)Math.Floor(settings.GetLineWidth() / 2));
-            return new Point(n1, n2);
+            return new Point(x, y);
         }
 
         public override void SaveToXmlFile(XmlTextWriter xmlTextWriter)
