@@ -107,9 +107,7 @@ namespace LORRATEC
         {
             // Assumes the file lies under the search path; a shorter name throws, and no separator
             // is trimmed, so "C:\a" and "C:\a\b.fgs" give "\b.fgs".
-            int k = LORRATECStats.SuchSubPfad.Length;
-            string relDir = FullFileName.Substring(k);
-            return relDir;
+            return FullFileName.Substring(LORRATECStats.SuchSubPfad.Length);
         }
         /// <summary>
         /// An empty list gives "", and only the first match is used.
@@ -173,13 +171,13 @@ namespace LORRATEC
             }
             else
             {
-                XmlNode attribute = null;
+                XmlNode child = null;
                 try
                 {
                     // A missing child gives null, and the resulting exception is caught to return
                     // the default.
-                    attribute = xmlTag.SelectSingleNode(attributeName);
-                    return Convert.ToInt32(attribute.InnerText);
+                    child = xmlTag.SelectSingleNode(attributeName);
+                    return Convert.ToInt32(child.InnerText);
                 }
                 catch
                 {
@@ -263,14 +261,14 @@ namespace LORRATEC
         /// Expects two hex digits per byte; for example "89504E47" gives bytes 0x89, 0x50, 0x4E,
         /// 0x47.
         /// </summary>
-        public static Bitmap HexString2Bitmap(string Stream)
+        public static Bitmap HexString2Bitmap(string hex)
         {
-            int l = Stream.Length;
+            int l = hex.Length;
             // With an odd length the last lone digit makes Substring throw.
             byte[] b = new byte[l / 2];
             for (int i = 0; i < l; i += 2)
             {
-                b[i / 2] = Convert.ToByte(Stream.Substring(i, 2), 16);
+                b[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
             }
             // The stream is left open because GDI+ needs it for the bitmap's lifetime.
             return (Bitmap)Image.FromStream(new MemoryStream(b));
@@ -289,7 +287,7 @@ namespace LORRATEC
         /// <summary>
         /// Same as Bitmap2HexString but JPEG, so the image is lossy and loses transparency.
         /// </summary>
-        public static string Bitmap2BitmapHexString(Bitmap bitmap)
+        public static string Bitmap2JpegHexString(Bitmap bitmap)
         {
             MemoryStream ms = new MemoryStream();
             bitmap.Save(ms, ImageFormat.Jpeg);
