@@ -188,7 +188,7 @@ namespace LORRATEC
         {
             for (int i = 0; i < cms.Items.Count;i++)
             {
-                ToolStripItem item =(ToolStripItem)cms.Items[i];
+                ToolStripItem item =cms.Items[i];
                 if (item is ToolStripMenuItem)
                 {
                     setLanguage((ToolStripMenuItem)item);
