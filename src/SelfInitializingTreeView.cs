@@ -28,14 +28,14 @@ namespace LORRATEC
             //neuerstellung des Verzeichniebaumes zur Anzeige
             Nodes.Clear();
             TreeNode node_dir;
-            DirectoryInfo roofDirInfo = new DirectoryInfo(Pfad);
-            if (roofDirInfo.Exists)
+            DirectoryInfo rootDirInfo = new DirectoryInfo(Pfad);
+            if (rootDirInfo.Exists)
             {
-                node_dir = new TreeNode(roofDirInfo.Name);
-                node_dir.Tag = roofDirInfo;
+                node_dir = new TreeNode(rootDirInfo.Name);
+                node_dir.Tag = rootDirInfo;
                 // The root node's Tag holds the DirectoryInfo, while child nodes hold the full
                 // path string, so code reading Tag must handle both.
-                GetDirectories(roofDirInfo.GetDirectories(), node_dir);
+                GetDirectories(rootDirInfo.GetDirectories(), node_dir);
                 Nodes.Add(node_dir);
             }
         }
