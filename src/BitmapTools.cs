@@ -15,8 +15,8 @@ namespace LORRATEC
         public static double GetOptScale(Size SourceSize, Size TargetSize)
         {
             // Scaling nach max. DIN A4
-            double xScale = (double)TargetSize.Width / (double)SourceSize.Width;
-            double yScale = (double)TargetSize.Height / (double)SourceSize.Height;
+            double xScale = (double)TargetSize.Width / SourceSize.Width;
+            double yScale = (double)TargetSize.Height / SourceSize.Height;
 
             // The scale is capped at 1, so images are only ever reduced, never enlarged. It keeps
             // the aspect ratio.
