@@ -15,7 +15,7 @@ namespace LORRATEC
         public void FillWithAlphabet()
         {
             // Codes 65 to 90 give the 26 capital letters A to Z in order, one item each.
-            for (int i = 65; i - 65 <= 25; i++)
+            for (int i = 65; i <= 90; i++)
             {
                 string letter = char.ConvertFromUtf32(i);
                 this.Items.Add(letter);

@@ -21,7 +21,7 @@ namespace LORRATEC
         /// </summary>
         public void FillWithAlphabet()
         {
-            for (int i = 65; i - 65 < 26; i++)
+            for (int i = 65; i <= 90; i++)
             {
                 string c = char.ConvertFromUtf32(i);
                 Items.Add(c);
