@@ -46,7 +46,7 @@ namespace LORRATEC
 
         public override void Repaint()
         {
-            shown_Graphics = getSmallImage();
+            shownImage = getSmallImage();
             Position = getPixelPosition();
         }
 

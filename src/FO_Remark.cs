@@ -37,7 +37,7 @@ namespace LORRATEC {
 		}
 		
 		public override void Repaint() {
-			shown_Graphics = getSmallImage();
+			shownImage = getSmallImage();
 			Position = getPixelPosition();
 		}
 

@@ -49,7 +49,7 @@ namespace LORRATEC
             settings = symbol.settings;
             feldPosition = symbol.feldPosition;
             Position = symbol.Position;
-            shown_Graphics = symbol.shown_Graphics;
+            shownImage = symbol.shownImage;
         }
 
         public FO_Symbol(string file, Point field, FantasyGameSettings settings) : this(file)
@@ -67,7 +67,7 @@ namespace LORRATEC
         /// <summary>
         /// Sucht die Datei des Symbols unter searchPath; fehlt sie dort, wird null geliefert.
         /// </summary>
-        public static FO_Symbol Read_FO_Rotatable(XmlNode node, string searchPath, FantasyGameSettings settings)
+        public static FO_Symbol LoadFromXml(XmlNode node, string searchPath, FantasyGameSettings settings)
         {
             string pfad;
             try
@@ -96,7 +96,7 @@ namespace LORRATEC
 
         public override void Repaint()
         {
-            shown_Graphics = getSmallImage();
+            shownImage = getSmallImage();
             Position = getPixelPosition();
         }
 

@@ -9,7 +9,7 @@ namespace LORRATEC
     {
         public static MarginWidth Margin = new MarginWidth();
 
-        public static void LoadFromXMLFile(XmlDocument document)
+        public static void LoadFromXmlDocument(XmlDocument document)
         {
             XmlNode node = document.GetElementsByTagName("margin").Item(0);
             Margin.Left = FileFunctions.GetAttributeIntValueFromXml(node, "left", 10);

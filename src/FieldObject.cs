@@ -12,7 +12,7 @@ namespace LORRATEC
         public Point Position;
         protected Point feldPosition;
         public Point Groesse = new Point(1, 1);
-        public Bitmap shown_Graphics;
+        public Bitmap shownImage;
         public FantasyGameSettings settings;
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace LORRATEC
             Repaint();
             using (Graphics g = Graphics.FromImage(bitmap))
             {
-                g.DrawImage(shown_Graphics, Position);
+                g.DrawImage(shownImage, Position);
             }
         }
 
@@ -59,9 +59,9 @@ namespace LORRATEC
 
         public void CentreObjectIn(Point position)
         {
-            if (shown_Graphics == null)
+            if (shownImage == null)
                 Repaint();
-            Position = new Point(position.X - shown_Graphics.Width / 2, position.Y - shown_Graphics.Height / 2);
+            Position = new Point(position.X - shownImage.Width / 2, position.Y - shownImage.Height / 2);
         }
     }
 }

@@ -754,7 +754,7 @@ namespace LORRATEC
         private void SymbolErstellenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateSymbolFormular.Initial_Path = LORRATECStats.SuchSubPfad;
-            CreateSymbolFormular.Form7_Clear();
+            CreateSymbolFormular.Clear();
             CreateSymbolFormular.ShowDialog();
             // The search is rerun so that a newly created symbol shows up in the list.
             BStartSearch_Click(sender, e);//Suche erneut starten

@@ -359,7 +359,7 @@ namespace LORRATEC
             hqColorDialog.AnyColor = true;
             // Key presses on the focused rotate button are forwarded to the map's key handler.
             // This is why that button is given focus after loading.
-            bRotateChosenObject.KeyPress += mapPictureBox.MPB_KeyDown;
+            bRotateChosenObject.KeyPress += mapPictureBox.MPB_KeyPress;
         }
 
         #region Load_and_Set_LORRATEC_Essentials

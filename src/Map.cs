@@ -361,16 +361,16 @@ namespace LORRATEC
             for (int k = this.Objects.Count - 1; k >= 0; k--)
             {
                 FieldObject current = this.Objects.GetObjectAtIndex(k);
-                // Repaint refreshes shown_Graphics before its size and pixels are read.
+                // Repaint refreshes shownImage before its size and pixels are read.
                 current.Repaint();
                 if (x >= current.Position.X &&
-                    x < current.Position.X + current.shown_Graphics.Width &&
+                    x < current.Position.X + current.shownImage.Width &&
                     y >= current.Position.Y &&
-                    y < current.Position.Y + current.shown_Graphics.Height)
+                    y < current.Position.Y + current.shownImage.Height)
                 {
                     int offsetX = x - current.Position.X;
                     int offsetY = y - current.Position.Y;
-                    if (current.shown_Graphics.GetPixel(offsetX, offsetY).A > 0)
+                    if (current.shownImage.GetPixel(offsetX, offsetY).A > 0)
                         return current;
                 }
             }
@@ -380,9 +380,9 @@ namespace LORRATEC
                 {
                     FO_Room candidate = (FO_Room) this.Roomgroups[i].FieldObjects[k];
                     if (x >= candidate.Position.X &&
-                        x < candidate.Position.X + candidate.shown_Graphics.Width &&
+                        x < candidate.Position.X + candidate.shownImage.Width &&
                         y >= candidate.Position.Y &&
-                        y < candidate.Position.Y + candidate.shown_Graphics.Height)
+                        y < candidate.Position.Y + candidate.shownImage.Height)
                     {
                         return candidate;
                     }
@@ -454,7 +454,7 @@ namespace LORRATEC
         /// </summary>
         public static Map LoadFromXmlFile(XmlDocument document, FantasyGame game, MapPictureBox mpb)
         {
-            FieldAttributes.LoadFromXMLFile(document);
+            FieldAttributes.LoadFromXmlDocument(document);
             FantasyGameSettings settings = FantasyGameSettings.LoadFromXmlDocument(document);
             BackgroundImage bgImage = BackgroundImage.LoadFromXml(document);
 

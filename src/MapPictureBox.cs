@@ -48,7 +48,7 @@ namespace LORRATEC
             }
         }
 
-        public void MPB_KeyDown(object sender, KeyPressEventArgs e)
+        public void MPB_KeyPress(object sender, KeyPressEventArgs e)
         {
             string input = e.KeyChar.ToString();
 
@@ -172,7 +172,7 @@ namespace LORRATEC
                                 this.Image = (Image) LORRATECStats.FieldAsBackground.Clone();
                                 oldImage?.Dispose();
                                 using (Graphics g = Graphics.FromImage(this.Image))
-                                    g.DrawImage(tempRotatable.shown_Graphics, tempRotatable.Position);
+                                    g.DrawImage(tempRotatable.shownImage, tempRotatable.Position);
                                 LORRATECStats.painting = false;
                                 this.mainForm.UnsetGesichert(LORRATECStats.fileName);
                                 return;
@@ -268,7 +268,7 @@ namespace LORRATEC
                 this.Image = (Image)LORRATECStats.FieldAsBackground.Clone();
                 oldImage?.Dispose();
                 using (Graphics g = Graphics.FromImage(this.Image))
-                    g.DrawImage(LORRATECStats.chosenObject.shown_Graphics, LORRATECStats.chosenObject.Position);
+                    g.DrawImage(LORRATECStats.chosenObject.shownImage, LORRATECStats.chosenObject.Position);
                 LORRATECStats.painting = false;
                 if (mainForm != null)
                 {
@@ -347,8 +347,8 @@ namespace LORRATEC
             if (LORRATECStats.dragging && LORRATECStats.chosenObject != null)
             {
                 Point neu = new Point(e.X + LORRATECStats.DragOffset.X, e.Y + LORRATECStats.DragOffset.Y);
-                int BewegtBreite = LORRATECStats.chosenObject.shown_Graphics.Width;
-                int BewegtHoehe = LORRATECStats.chosenObject.shown_Graphics.Height;
+                int BewegtBreite = LORRATECStats.chosenObject.shownImage.Width;
+                int BewegtHoehe = LORRATECStats.chosenObject.shownImage.Height;
 
                 // A move that would touch the control edge is ignored entirely, so the object
                 // stays at its last valid position and is not clamped.

@@ -90,17 +90,17 @@ namespace LORRATEC
 
         public void BringToFore_Click(object Sender, EventArgs e)
         {
-            // SetToStart moves the object to the end of the list; being painted last, it appears
+            // BringToFront moves the object to the end of the list; being painted last, it appears
             // in front.
-            ObjectList.SetToStart(Object);
+            ObjectList.BringToFront(Object);
             RefreshMap();
         }
 
         public void BringToBack_Click(object Sender, EventArgs e)
         {
-            // setToEnd moves the object to index 0, so it is painted first and ends up behind
+            // SendToBack moves the object to index 0, so it is painted first and ends up behind
             // everything else.
-            ObjectList.setToEnd(Object);
+            ObjectList.SendToBack(Object);
             RefreshMap();
         }
 

@@ -48,13 +48,13 @@ namespace LORRATEC
         /// <summary>
         /// Removes then re-adds at the end; an object not in the list is simply appended.
         /// </summary>
-        public void SetToStart(FieldObject fieldObject)
+        public void BringToFront(FieldObject fieldObject)
         {
             FieldObjects.Remove(fieldObject);
             FieldObjects.Add(fieldObject);        
         }
 
-        public void setToEnd(FieldObject fieldObject)
+        public void SendToBack(FieldObject fieldObject)
         {
             FieldObjects.Remove(fieldObject);
             FieldObjects.Insert(0, fieldObject);
@@ -174,7 +174,7 @@ namespace LORRATEC
             foreach (XmlNode node in document.GetElementsByTagName("object"))
             {
                 if (pf != null) { pf.Refresh(); }
-                FO_Symbol symbol = FO_Symbol.Read_FO_Rotatable(node, LORRATECStats.Suchpfad, settings);
+                FO_Symbol symbol = FO_Symbol.LoadFromXml(node, LORRATECStats.Suchpfad, settings);
                 if (symbol != null)
                 {
                     objectGroup.Add(symbol);

@@ -21,7 +21,7 @@ namespace LORRATEC
             InitializeComponent();
         }
 
-        public void Form7_Clear()
+        public void Clear()
         {
             tbName.Text = "";
             tbSuchbegriffe.Text = "";

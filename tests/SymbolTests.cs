@@ -35,7 +35,7 @@ namespace LORRATEC.Tests
             using (Graphics g = Graphics.FromImage(bild))
                 g.FillRectangle(Brushes.Red, 20, 0, 20, 20);
             SymbolErstellen editor = new SymbolErstellen { Initial_Path = ordner };
-            editor.Form7_Clear();
+            editor.Clear();
             Setze(editor, "tbName", name);
             Setze(editor, "tbSuchbegriffe", "Holz  Tisch");
             Setze(editor, "nudBreite", 2m);
@@ -79,14 +79,14 @@ namespace LORRATEC.Tests
             doc.LoadXml(text.ToString());
             XmlNode node = doc.GetElementsByTagName("object")[0];
 
-            FO_Symbol back = FO_Symbol.Read_FO_Rotatable(node, ordner, settings);
+            FO_Symbol back = FO_Symbol.LoadFromXml(node, ordner, settings);
 
             Assert.Equal("Tisch", back.Name);
             Assert.Equal(new Point(3, 4), back.FeldPosition);
             Assert.Equal(new Point(1, 2), back.Groesse);
             Assert.Equal(Color.Cyan.ToArgb(), back.Color.ToArgb());
-            Assert.Equal(Pixels(symbol.shown_Graphics), Pixels(back.shown_Graphics));
-            Assert.Null(FO_Symbol.Read_FO_Rotatable(node, NeuerOrdner(), settings));
+            Assert.Equal(Pixels(symbol.shownImage), Pixels(back.shownImage));
+            Assert.Null(FO_Symbol.LoadFromXml(node, NeuerOrdner(), settings));
         }
 
         [Fact]
@@ -101,10 +101,10 @@ namespace LORRATEC.Tests
 
             float eff = settings.GetEffFieldSize();
             Assert.Equal(new Point(1, 2), symbol.Groesse);
-            Assert.Equal(new Size((int)eff + 1, (int)(2 * eff) + 1), symbol.shown_Graphics.Size);
+            Assert.Equal(new Size((int)eff + 1, (int)(2 * eff) + 1), symbol.shownImage.Size);
             // Die rote rechte Hälfte liegt nach der Vierteldrehung unten, die Kopie bleibt ungedreht.
-            Assert.Equal(Color.Red.ToArgb(), symbol.shown_Graphics.GetPixel((int)(eff / 2), (int)(1.5f * eff)).ToArgb());
-            Assert.Equal(0, symbol.shown_Graphics.GetPixel((int)(eff / 2), (int)(eff / 2)).A);
+            Assert.Equal(Color.Red.ToArgb(), symbol.shownImage.GetPixel((int)(eff / 2), (int)(1.5f * eff)).ToArgb());
+            Assert.Equal(0, symbol.shownImage.GetPixel((int)(eff / 2), (int)(eff / 2)).A);
             Assert.Equal(new Point(2, 1), kopie.Groesse);
         }
 

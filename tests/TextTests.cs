@@ -128,7 +128,7 @@ namespace LORRATEC.Tests
 
         private static Rectangle Opaque(FO_FieldText text)
         {
-            Bitmap b = text.shown_Graphics;
+            Bitmap b = text.shownImage;
             int minX = b.Width, minY = b.Height, maxX = -1, maxY = -1;
             for (int x = 0; x < b.Width; x++)
                 for (int y = 0; y < b.Height; y++)
